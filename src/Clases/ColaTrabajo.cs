@@ -291,7 +291,8 @@ namespace TeleMarketing.Clases
 				ColaTrabajoNormal = 1,
 				ColaTrabajoLlamadasPendientesDiaAnterior = 2,
 				ColaTrabajoLlamadasParaRecordatorioCitas = 3,
-				ColaTrabajoPostergadasAutomaticaManual = 4
+				ColaTrabajoPostergadasAutomaticaManual = 4,
+				ColaTrabajoLlamadasSeguimiento = 5
 			}
 		}
 

@@ -52,7 +52,14 @@ namespace TeleMarketing.Clases
             Otra_Taller_Realizo_Trabajo_Llamada_Seguimiento,
             Llamar_Otro_Horario_Llamada_Seguimiento,
             Otra_Objeciones,
-            Cliente_Dijo_Yo_Llegare
+            Cliente_Dijo_Yo_Llegare,
+            No_Contestaron,
+            Ya_tenia_Cita,
+            Terminar_Cuestionario_Con_Efectividad,
+            Terminar_Cuestionario_Sin_Efectividad,
+            Mostrar_Plataforma,
+            Mostrar_Siguiente_Pantalla,
+            Confirmado_Exitosamente
         };
 
         /// <summary>

@@ -10,12 +10,7 @@ using System.Data.SqlClient;
 
 using System.Net.Mail;
 using Core;
-using Core.Mensajes;
 using TeleMarketing.Datasets;
-using TeleMarketing.Movimientos;
-using TeleMarketing.Mantenimientos;
-using Operaciones;
-using Utilidades;
 
 namespace TeleMarketing.Formularios
 {

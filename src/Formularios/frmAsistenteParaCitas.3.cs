@@ -8,12 +8,11 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinSchedule;
 using TeleMarketing.Clases;
-using TeleMarketing.Clases.Enumeraciones;
+using static TeleMarketing.Clases.Enumeraciones;
 using Core;
 using System.Data;
 using Galnelin.Core;
 using TeleMarketing.Formularios;
-using WorkShop;
 
 namespace TeleMarketing.Formularios
 {

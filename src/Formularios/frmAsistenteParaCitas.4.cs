@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinGrid;
 using Devart.Data.PostgreSql;
 using TeleMarketing.Datasets;
-using TeleMarketing.Datasets.dsMarketingTableAdapters;
 
 
 

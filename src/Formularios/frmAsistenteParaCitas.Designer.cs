@@ -8,7 +8,7 @@ using TeleMarketing.Clases;
 
 using Devart.Data.PostgreSql;
 
-using TeleMarketing.Clases.Enumeraciones;
+using static TeleMarketing.Clases.Enumeraciones;
 using Galnelin.Core.Taller;
 using Galnelin.WorkShop;
 

@@ -3,14 +3,11 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
 using Devart.Data.PostgreSql;
-using BeepsComponents;
-using Reportes;
 using GrapeCity.ActiveReports;
-using Clases;
 using System.ComponentModel;
 using TeleMarketing.Clases;
 using Infragistics.Win;
-using TeleMarketing.Clases.Enumeraciones;
+using static TeleMarketing.Clases.Enumeraciones;
 using Infragistics.Win.UltraWinGrid;
 
 namespace TeleMarketing.Formularios
@@ -74,6 +71,7 @@ namespace TeleMarketing.Formularios
         private System.Windows.Forms.Panel panel10;
         private System.Windows.Forms.Panel panel11;
         private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel panelPapa;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Panel panel5;
         private System.Windows.Forms.Panel panel7;

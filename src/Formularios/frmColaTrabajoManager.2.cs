@@ -5,19 +5,13 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Core.Clases.CajaDialogo;
-using Core.Clases.BarraStatus;
-using Core.Clases.EjecutaCSQL;
 
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinSchedule;
 
 using Devart.Data.PostgreSql;
 
 using TeleMarketing.Clases;
-using TeleMarketing.Clases.RS;
-using TeleMarketing.Clases.General;
-using TeleMarketing.Clases.ColaTrabajo;
-using TeleMarketing.Clases.RS.GridSubFijo;
+using static TeleMarketing.Clases.ColaTrabajo;
 using TeleMarketing.Datasets;
 
 

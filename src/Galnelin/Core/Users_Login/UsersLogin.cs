@@ -1,0 +1,9 @@
+namespace Galnelin.Core.Users_Login
+{
+	/// <summary>
+	/// Usuario que inicio sesion; cConsultaCita solo lo pasa a frmOrden_Trabajo
+	/// </summary>
+	public class UsersLogin
+	{
+	}
+}
