@@ -24,4 +24,8 @@ $PSQL -d postgres -c "CREATE DATABASE telemarketing_test"
 $PSQL -d telemarketing_test -v ON_ERROR_STOP=1 -f src/BaseDatos/telemarketing.sql
 
 export TELEMARKETING_TEST_CONN="Host=127.0.0.1;Port=$PORT;Database=telemarketing_test;User Id=postgres"
-xvfb-run -a dotnet test TeleMarketing.sln --no-build --logger "console;verbosity=normal"
+set +e
+xvfb-run -a dotnet test TeleMarketing.sln --no-build --logger "console;verbosity=normal" | tee "$DIR/pruebas.log"
+rc=${PIPESTATUS[0]}
+echo "$(grep -c '^ *Passed ' "$DIR/pruebas.log") passed, $(grep -c '^ *Failed ' "$DIR/pruebas.log") failed"
+exit $rc

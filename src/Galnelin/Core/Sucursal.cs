@@ -9,9 +9,7 @@ namespace Galnelin.Core
 	public class Sucursal
 	{
 		private PgSqlConnection psConnection;
-		private string sCodigo = "";
 		private string sDescripcion = "";
-		private bool bRecuperado;
 
 		public Sucursal(PgSqlConnection pConnection)
 		{
@@ -20,24 +18,14 @@ namespace Galnelin.Core
 
 		public void RecuperarRegistro(string pSucursal)
 		{
-			PgSqlCommand psCommand = new PgSqlCommand("select sucursal, descripcion from public.localidades where sucursal = :sucursal", psConnection);
+			PgSqlCommand psCommand = new PgSqlCommand("select descripcion from public.localidades where sucursal = :sucursal", psConnection);
 			psCommand.Parameters.Add("sucursal", PgSqlType.VarChar).Value = pSucursal;
 			PgSqlDataReader psReader = psCommand.ExecuteReader();
-			if (psReader.Read())
-			{
-				sCodigo = psReader.GetString(0);
-				sDescripcion = psReader.GetString(1);
-				bRecuperado = true;
-			}
-			else
-			{
-				bRecuperado = false;
-			}
+			// Sin fila, la descripcion queda vacia
+			sDescripcion = psReader.Read() ? psReader.GetString(0) : "";
 			psReader.Close();
 		}
 
-		public string Codigo { get { return sCodigo; } }
 		public string Descripcion { get { return sDescripcion; } }
-		public bool Recuperado { get { return bRecuperado; } }
 	}
 }

@@ -10,8 +10,6 @@ namespace Planillass.Clases
 	{
 		private PgSqlConnection psConnection;
 		private string sCodigoEmpleado = "";
-		private string sCodigoVendedor = "";
-		private string sNombre = "";
 		private bool bRecuperado;
 
 		public Empleado(PgSqlConnection pConnection)
@@ -21,15 +19,12 @@ namespace Planillass.Clases
 
 		public void CargarDatosEmpleado(string pCodigoEmpleado)
 		{
-			PgSqlCommand psCommand = new PgSqlCommand("select codigoempleado, codigovendedor, nombre " +
-				" from planilla.empleados where codigoempleado = :codigoempleado", psConnection);
+			PgSqlCommand psCommand = new PgSqlCommand("select codigoempleado from planilla.empleados where codigoempleado = :codigoempleado", psConnection);
 			psCommand.Parameters.Add("codigoempleado", PgSqlType.VarChar).Value = pCodigoEmpleado;
 			PgSqlDataReader psReader = psCommand.ExecuteReader();
 			if (psReader.Read())
 			{
 				sCodigoEmpleado = psReader.GetString(0);
-				sCodigoVendedor = Convert.ToString(psReader.GetValue(1));
-				sNombre = Convert.ToString(psReader.GetValue(2));
 				bRecuperado = true;
 			}
 			else
@@ -51,9 +46,6 @@ namespace Planillass.Clases
 			return Convert.ToInt32(psCommand.ExecuteScalar()) > 0;
 		}
 
-		public string CodigoEmpleado { get { return sCodigoEmpleado; } }
-		public string CodigoVendedor { get { return sCodigoVendedor; } }
-		public string Nombre { get { return sNombre; } }
 		public bool Recuperado { get { return bRecuperado; } }
 	}
 }

@@ -29,7 +29,6 @@ namespace Galnelin.Core.Taller
 		private int iTipoFactura;
 		private string sTipoOrden = "";
 		private int iTipoPago;
-		private string sVendedor = "";
 		private bool bRecuperado;
 		private string sMessage = "";
 		private bool bNueva;
@@ -61,7 +60,7 @@ namespace Galnelin.Core.Taller
 		{
 			PgSqlCommand psCommand = new PgSqlCommand("select ordentrabajoid, clienteid, contactoid, mecanicoid, vehiculoid, conito, " +
 				" cuentacredito, diascredito, es_exonerada, estado, fecha, kilometraje, notas, ordencompra, sucursal, " +
-				" tipocliente, tipofactura, tipoorden, tipopago, vendedorid " +
+				" tipocliente, tipofactura, tipoorden, tipopago " +
 				" from taller.ordentrabajo where ordentrabajoid = :ordentrabajoid", psConnection);
 			psCommand.Parameters.Add("ordentrabajoid", PgSqlType.Integer).Value = pCodigo;
 			PgSqlDataReader psReader = psCommand.ExecuteReader();
@@ -86,7 +85,6 @@ namespace Galnelin.Core.Taller
 				iTipoFactura = psReader.IsDBNull(16) ? 0 : psReader.GetInt32(16);
 				sTipoOrden = Convert.ToString(psReader.GetValue(17));
 				iTipoPago = psReader.IsDBNull(18) ? 0 : psReader.GetInt32(18);
-				sVendedor = Convert.ToString(psReader.GetValue(19));
 				bRecuperado = true;
 				bNueva = false;
 				sMessage = "";
@@ -102,10 +100,10 @@ namespace Galnelin.Core.Taller
 		/// <summary>
 		/// Inserta (tras AgregarRegistro) o actualiza la orden dentro de la transaccion dada.
 		/// Devuelve si se guardo; los errores de la base de datos se propagan al llamador.
+		/// El comando corre en la conexion, que ya esta dentro de pTransaction.
 		/// </summary>
 		public bool SalvarBaseDatos(PgSqlTransaction pTransaction, string pVendedor)
 		{
-			sVendedor = pVendedor;
 			PgSqlCommand psCommand = new PgSqlCommand();
 			psCommand.Connection = psConnection;
 			if (bNueva)
@@ -144,7 +142,7 @@ namespace Galnelin.Core.Taller
 			psCommand.Parameters.Add("tipofactura", PgSqlType.Integer).Value = iTipoFactura;
 			psCommand.Parameters.Add("tipoorden", PgSqlType.VarChar).Value = sTipoOrden;
 			psCommand.Parameters.Add("tipopago", PgSqlType.Integer).Value = iTipoPago;
-			psCommand.Parameters.Add("vendedorid", PgSqlType.VarChar).Value = sVendedor;
+			psCommand.Parameters.Add("vendedorid", PgSqlType.VarChar).Value = pVendedor;
 			object oCodigo = psCommand.ExecuteScalar();
 			if (oCodigo == null || Convert.IsDBNull(oCodigo))
 			{
@@ -160,7 +158,6 @@ namespace Galnelin.Core.Taller
 		public int Codigo { get { return iCodigo; } }
 		public bool Recuperado { get { return bRecuperado; } }
 		public string Message { get { return sMessage; } }
-		public string Vendedor { get { return sVendedor; } }
 		public string CodigoCliente { get { return sCodigoCliente; } set { sCodigoCliente = value; } }
 		public int CodigoContacto { get { return iCodigoContacto; } set { iCodigoContacto = value; } }
 		public int CodigoMecanico { get { return iCodigoMecanico; } set { iCodigoMecanico = value; } }
