@@ -2,7 +2,7 @@
 # The project's test command (see README): builds the solution, starts a private PostgreSQL 15 cluster on a loopback
 # port, loads src/BaseDatos/telemarketing.sql into a fresh database, runs `dotnet test` under Xvfb (net48 tests run
 # through Mono) with the connection in TELEMARKETING_TEST_CONN, and always stops the cluster.
-# Port: TELEMARKETING_TEST_PORT (default 55432).
+# Port: TELEMARKETING_TEST_PORT (default 55432). Arguments go on to dotnet test (e.g. --filter Name).
 set -e
 cd "$(dirname "$0")/.."
 export DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
@@ -25,7 +25,7 @@ $PSQL -d telemarketing_test -v ON_ERROR_STOP=1 -f src/BaseDatos/telemarketing.sq
 
 export TELEMARKETING_TEST_CONN="Host=127.0.0.1;Port=$PORT;Database=telemarketing_test;User Id=postgres"
 set +e
-xvfb-run -a dotnet test TeleMarketing.sln --no-build --logger "console;verbosity=normal" | tee "$DIR/pruebas.log"
+xvfb-run -a dotnet test TeleMarketing.sln --no-build --logger "console;verbosity=normal" "$@" | tee "$DIR/pruebas.log"
 rc=${PIPESTATUS[0]}
 echo "$(grep -c '^ *Passed ' "$DIR/pruebas.log") passed, $(grep -c '^ *Failed ' "$DIR/pruebas.log") failed"
 exit $rc
