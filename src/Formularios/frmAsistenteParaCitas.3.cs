@@ -493,6 +493,7 @@ FROM telemercadeo.sp_consulta_clientes_contactos_taller(:clienteid)", this.psCon
 						}
 						this.DialogResult = DialogResult.OK;
 						this.Close();
+						return;
 					}
 					else
 					{
@@ -560,6 +561,7 @@ FROM telemercadeo.sp_consulta_clientes_contactos_taller(:clienteid)", this.psCon
 										Convert.ToInt32(this.grdVehiculos.ActiveRow.Cells["vehiculoid"].Value));
 										MessageBox.Show("Objecion guardada satisfactoriamente!!");
 										this.Close();
+										return;
 									}
 									catch (Exception loError)
 									{

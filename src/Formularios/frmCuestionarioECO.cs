@@ -59,15 +59,15 @@ namespace TeleMarketing.Formularios
 		}
 
 		/// <summary>
-		/// Grupo al que pertenece una respuesta, por su nombre.
+		/// Grupo al que pertenece una respuesta, por su nombre (No_Contestaron va con el cliente: el asistente la trata como objecion).
 		/// </summary>
-		public static int GrupoDe(DialogBoxes d)
+		static int GrupoDe(DialogBoxes d)
 		{
 			if (d.ToString().EndsWith("Llamada_Seguimiento"))
 				return 4;
 			if (d == DialogBoxes.Llamar_Otro_Numero || d == DialogBoxes.Sin_Informacion || d == DialogBoxes.Llamar_en_Otro_Horario)
 				return 2;
-			if (d == DialogBoxes.Numero_Equivocado || d == DialogBoxes.Cliente_No_Contesta || d == DialogBoxes.No_Contestaron)
+			if (d == DialogBoxes.Numero_Equivocado || d == DialogBoxes.Cliente_No_Contesta)
 				return 3;
 			return 1;
 		}
