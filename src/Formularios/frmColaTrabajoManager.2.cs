@@ -209,7 +209,7 @@ namespace TeleMarketing.Formularios {
                 return;
                 }    
             }
-            if (CajaDialogo.Question("¿Desea desasociar los clientes del agente de televentas?") != DialogResult.No)
+            if (CajaDialogo.Question("¿Desea desasociar los clientes del agente de televentas?") == DialogResult.No)
                 return;
 
             // The ids are collected first and the detail rows are deleted afterwards, so this loop
@@ -236,7 +236,7 @@ namespace TeleMarketing.Formularios {
                 if (iRowClienteTeleVendedorIndexDesasociado >= 0) {
                     // This changes the database right away, one client at a time, before the grid
                     // row goes.
-                    BorrarColaTrabajo(cmbFechaColaTrabajo.Value, sCliente);
+                    BorrarColaTrabajo(cmbFechaTransferirColaTrabajoActual.Value, sCliente);
                     // false suppresses the grid's own delete confirmation, since the question has
                     // already been asked.
                     grdDetalleClientesTelevendedores.Rows[iRowClienteTeleVendedorIndexDesasociado].Delete(false);

@@ -1,6 +1,7 @@
 // Stand-in for Infragistics.Win.UltraWinTabControl: a tab control drawn from WinForms parts (a strip of tab
 // buttons over the pages), written from the screens under src/. Hidden tabs get no button; the controls of
-// SharedControls are moved onto whichever page is shown.
+// SharedControls are moved onto whichever page is shown. No tab is selected until one is chosen or the control
+// is created (shown): then the first visible tab is selected, raising the events.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -114,12 +115,11 @@ namespace Infragistics.Win.UltraWinTabControl
 				b.Click += (s, e) => Seleccionar(tab);
 				cabecera.Controls.Add(b);
 			}
-			if (seleccionada == null || !seleccionada.Visible || !Tabs.Contains(seleccionada))
+			if (seleccionada != null && (!seleccionada.Visible || !Tabs.Contains(seleccionada)))
 			{
 				UltraTab primera = null;
 				foreach (UltraTab t in Tabs) if (t.Visible) { primera = t; break; }
-				if (seleccionada == null) { seleccionada = primera; Mostrar(); }
-				else Seleccionar(primera);
+				Seleccionar(primera);
 			}
 			else Mostrar();
 		}
@@ -156,7 +156,7 @@ namespace Infragistics.Win.UltraWinTabControl
 			if (e.Control is UltraTabPageControl || e.Control is UltraTabSharedControlsPage) e.Control.Visible = e.Control == seleccionada?.TabPage;
 		}
 
-		protected override void OnCreateControl() { base.OnCreateControl(); Mostrar(); }
+		protected override void OnCreateControl() { base.OnCreateControl(); if (seleccionada == null) PerformAction(UltraTabControlAction.SelectNextTab); Mostrar(); }
 		public void BeginInit() { }
 		public void EndInit() { Mostrar(); }
 	}
