@@ -82,7 +82,6 @@ namespace TeleMarketing.Tests
 			"where sucursal = :p0 and " + pCondicion, sSucursal));
 
 		[Fact]
-		[Fact]
 		public void CargarDatosGeneraLaColaConVehiculosAgentesYAsignados()
 		{
 			string sA = Agente("LightBlue");
