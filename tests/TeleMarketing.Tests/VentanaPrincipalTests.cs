@@ -198,31 +198,6 @@ namespace TeleMarketing.Tests
 			Assert.Equal("False", Convert.ToString(Sql("select cttrabajada from telemercadeo.colatrabajo where colatrabajoid = :p0::int", iCola)));
 		}
 
-		/// <summary>Responde el asistente con OK y contacto (un telefono en el grupo 1); en el mantenimiento del cliente
-		/// guarda el saludo cambiado y anota el script mostrado</summary>
-		private Func<Form, string> ConContacto(string pSaludo)
-		{
-			return f =>
-			{
-				string sScript = null;
-				if (f is frmAsistenteParaCitas)
-				{
-					Campo<UltraGrid>(f, "grdTelefonos").Rows[0].Cells["grupo"].Value = 1;
-					Ventanas.Cerrar(f, DialogResult.OK);
-				}
-				else if (f is Galnelin.WorkShop.frmMantenimientoClientesdeTaller)
-				{
-					sScript = Campo<TextBox>(f, "txtDireccion").Text;
-					f.Controls.Find("saludo", true)[0].Text = pSaludo;
-					Campo<Button>(f, "cmdGuardar").PerformClick();
-					Ventanas.Cerrar(f, DialogResult.Cancel);
-				}
-				else
-					Ventanas.Cerrar(f, DialogResult.OK);
-				return sScript;
-			};
-		}
-
 		/// <summary>Cola tipo 3 de un cliente con un telefono, y script de televentas de "Datos Cliente" para el tipo 3</summary>
 		private int ColaConTelefono(out string sCliente)
 		{
@@ -241,7 +216,19 @@ namespace TeleMarketing.Tests
 			Abrir();
 			Grid.ActiveRow = Fila(iCola);
 			string sScript = null;
-			var vistas = Ventanas.Responder(() => Campo<Button>("cmdConcertarCita").PerformClick(), f => sScript = ConContacto("Ing.")(f) ?? sScript);
+			// El asistente vuelve con OK y contacto (telefono en el grupo 1); en el mantenimiento se cambia el saludo y se guarda
+			var vistas = Ventanas.Responder(() => Campo<Button>("cmdConcertarCita").PerformClick(), f =>
+			{
+				if (f is frmAsistenteParaCitas)
+					Campo<UltraGrid>(f, "grdTelefonos").Rows[0].Cells["grupo"].Value = 1;
+				if (f is Galnelin.WorkShop.frmMantenimientoClientesdeTaller)
+				{
+					sScript = Campo<TextBox>(f, "txtDireccion").Text;
+					f.Controls.Find("saludo", true)[0].Text = "Ing.";
+					Campo<Button>(f, "cmdGuardar").PerformClick();
+				}
+				Ventanas.Cerrar(f, DialogResult.OK);
+			});
 			Assert.Contains("Mantenimiento de Cliente de Taller", vistas);
 			Assert.Equal("about:blank", sScript);
 			Assert.Equal($"1/2:0 2/1:{iCola} 2/2:{iCola} 3/1:{iCola}", Log());
