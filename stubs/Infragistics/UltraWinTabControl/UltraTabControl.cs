@@ -1,12 +1,13 @@
 // Stand-in for Infragistics.Win.UltraWinTabControl: a tab control drawn from WinForms parts (a strip of tab
 // buttons over the pages), written from the screens under src/. Hidden tabs get no button; the controls of
-// SharedControls are moved onto whichever page is shown. No tab is selected until one is chosen or the control
-// is created (shown): then the first visible tab is selected, raising the events.
+// SharedControls are moved onto whichever page is shown. No tab is selected until one is chosen (raising the events) or
+// the control is created (shown): then the first visible tab is taken without events.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTabControl
@@ -156,7 +157,7 @@ namespace Infragistics.Win.UltraWinTabControl
 			if (e.Control is UltraTabPageControl || e.Control is UltraTabSharedControlsPage) e.Control.Visible = e.Control == seleccionada?.TabPage;
 		}
 
-		protected override void OnCreateControl() { base.OnCreateControl(); if (seleccionada == null) PerformAction(UltraTabControlAction.SelectNextTab); Mostrar(); }
+		protected override void OnCreateControl() { base.OnCreateControl(); if (seleccionada == null) seleccionada = Tabs.FirstOrDefault(t => t.Visible); Mostrar(); }
 		public void BeginInit() { }
 		public void EndInit() { Mostrar(); }
 	}
