@@ -73,7 +73,7 @@ namespace TeleMarketing.Formularios
             this.txtPassword.PasswordChar = '*';
             this.txtPassword.Size = new System.Drawing.Size(187, 21);
             this.txtPassword.TabIndex = 3;
-            this.txtPassword.Text = "ultraTextEditor1";
+            this.txtPassword.Text = "";
             this.txtPassword.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPassword_KeyDown);
             // 
             // cmdAceptar

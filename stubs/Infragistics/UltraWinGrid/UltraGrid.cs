@@ -14,7 +14,7 @@ namespace Infragistics.Win.UltraWinGrid
 	{
 		readonly Enlace enlace;
 		UltraGridRow activa; UltraGridCell celdaActiva;
-		bool pendiente, construyendo;
+		bool pendiente, construyendo, porDefecto;
 		readonly Dictionary<UltraGridRow, int> indiceVista = new Dictionary<UltraGridRow, int>();
 		List<UltraGridColumn> columnasVista = new List<UltraGridColumn>();
 
@@ -56,7 +56,7 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				UltraGridRows filas = Rows;
 				if (activa != null && !Orden().Contains(activa)) { activa = null; celdaActiva = null; }
-				if (activa == null && filas.Count > 0) activa = filas[0];
+				if (activa == null && filas.Count > 0) { activa = filas[0]; porDefecto = true; }
 				return activa;
 			}
 			set { Activar(value, true); }
@@ -70,7 +70,9 @@ namespace Infragistics.Win.UltraWinGrid
 
 		void Activar(UltraGridRow f, bool mover)
 		{
-			if (f == ActiveRow) return;
+			// The first row shown active by default still raises AfterRowActivate when it is activated.
+			if (f == ActiveRow && !porDefecto) return;
+			porDefecto = false;
 			if (activa != null && activa.Modificada) { activa.Modificada = false; if (Activo(GridEventIds.AfterRowUpdate)) AfterRowUpdate?.Invoke(this, new RowEventArgs(activa)); }
 			activa = f; celdaActiva = null;
 			if (mover) MostrarActiva();
@@ -315,6 +317,7 @@ namespace Infragistics.Win.UltraWinGrid
 			if (construyendo) return;
 			UltraGridRow f = FilaVista(e.RowIndex);
 			if (f == null) return;
+			Activar(f, false);
 			if (TieneHijos && e.ColumnIndex == 0) { ExpandirFila(f, !f.Expandida); return; }
 			UltraGridCell c = CeldaVista(e.RowIndex, e.ColumnIndex);
 			if (c == null) return;
