@@ -1009,7 +1009,6 @@ namespace TeleMarketing.ControlesDefinidos
 			this.Tips.SetToolTip(this.cmdVerOT, "Click aqui para Autorizar Orden de Trabajo y Asignar Cono.");
 			this.cmdVerOT.UseFlatMode = Infragistics.Win.DefaultableBoolean.True;
 			this.cmdVerOT.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
-			this.cmdVerOT.Visible = false;
 			this.cmdVerOT.Click += new System.EventHandler(this.cmdVerOT_Click);
 			// 
 			// Tips

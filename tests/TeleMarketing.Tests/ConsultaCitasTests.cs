@@ -201,11 +201,15 @@ namespace TeleMarketing.Tests
 			int iOT = Orden("CITA"), iCita = Cita(sVendedor, 0, iOT.ToString()), iSinOrden = Cita(null);
 			Sql("insert into taller.hojainspeccion (ordentrabajoid, citaid, vehiculoid, kilometraje, observaciones) values (cast(:p0 as int), cast(:p1 as int), cast(:p2 as int), 1234, 'rayon puerta')",
 				iOT.ToString(), iCita.ToString(), iVehiculo.ToString());
+			Sql("update taller.ordentrabajo set mecanicoid = cast(:p0 as int) where ordentrabajoid = cast(:p1 as int)",
+				Sql("insert into taller.mecanico (nombre) values (:p0) returning mecanicoid::text", "Mec " + sCliente), iOT.ToString());
 			Abrir("citas");
-			Grid.ActiveRow = Fila(iSinOrden);
 			Grid.ActiveRow = Fila(iCita);
-			DataGridView hojas = Campo<DataGridView>(Campo<Control>(consulta, "cHojaInspeccion"), "grdHojaInspeccion");
+			Control cHoja = Campo<Control>(consulta, "cHojaInspeccion");
+			DataGridView hojas = Campo<DataGridView>(cHoja, "grdHojaInspeccion");
 			Assert.Equal("rayon puerta", hojas.Rows[0].Cells["observaciones"].Value);
+			Assert.Equal("Mec " + sCliente, Campo<ComboBox>(cHoja, "cmbMecanico").Text);
+			Assert.False(Campo<ComboBox>(cHoja, "cmbMecanico").Enabled);
 			Campo<Button>(consulta, "cmdVerOT").PerformClick();
 			Galnelin.WorkShop.frmOrden_Trabajo frmOT = Application.OpenForms.OfType<Galnelin.WorkShop.frmOrden_Trabajo>().Single();
 			Assert.Equal("Orden de Trabajo No." + iOT, frmOT.Text);

@@ -6,7 +6,7 @@ using Devart.Data.PostgreSql;
 namespace Galnelin.WorkShop
 {
 	/// <summary>
-	/// Muestra una orden de trabajo (taller.ordentrabajo, cliente y vehiculo) con sus hojas de inspeccion.
+	/// Muestra una orden de trabajo (taller.ordentrabajo, cliente y vehiculo) con su mecanico y sus hojas de inspeccion.
 	/// </summary>
 	public class frmOrden_Trabajo : Form
 	{
@@ -45,17 +45,23 @@ namespace Galnelin.WorkShop
 		/// <summary>Carga la orden, una fila Campo/Valor por columna, mas el nombre del cliente y la descripcion del vehiculo.</summary>
 		public void RecuperarOrdenTrabajo(int pOrdenTrabajoID)
 		{
-			DataTable dt = new DataTable("ordentrabajo");
+			DataSets.dsOrdenTrabajo dsOrden = new DataSets.dsOrdenTrabajo();
+			DataSets.dsMecanico dsMecanicos = new DataSets.dsMecanico();
+			DataTable dt = dsOrden.Tables["ordentrabajo"];
 			PgSqlDataAdapter da = new PgSqlDataAdapter(@"select ot.*, taller.sp_devuelve_nombrecliente(ot.clienteid) as nombrecliente,
 				taller.tools_sp_descripcion_vehiculo(ot.vehiculoid) as descripcionvehiculo
 				from taller.ordentrabajo ot where ot.ordentrabajoid = :ordentrabajoid", psConnection);
 			da.SelectCommand.Parameters.Add("ordentrabajoid", PgSqlType.Integer).Value = pOrdenTrabajoID;
 			da.Fill(dt);
+			da.SelectCommand.CommandText = "select * from taller.mecanico";
+			da.Fill(dsMecanicos, "mecanico");
 			grdOrden.Rows.Clear();
 			Text = "Orden de Trabajo No." + pOrdenTrabajoID;
 			if (dt.Rows.Count > 0)
 				foreach (DataColumn col in dt.Columns)
 					grdOrden.Rows.Add(col.ColumnName, Convert.ToString(dt.Rows[0][col]));
+			cHojaInspeccion.DsOrdenTrabajo = dsOrden;
+			cHojaInspeccion.DsMecanico = dsMecanicos;
 			cHojaInspeccion.LoadData(pOrdenTrabajoID);
 		}
 	}
