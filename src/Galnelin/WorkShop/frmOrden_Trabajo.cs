@@ -24,7 +24,7 @@ namespace Galnelin.WorkShop
 			sUser = pUsuario;
 			oUsersLogin = pUsersLogin;
 			Text = "Orden de Trabajo";
-			Size = new System.Drawing.Size(700, 600);
+			Size = new System.Drawing.Size(860, 600);
 			grdOrden.Dock = DockStyle.Fill;
 			grdOrden.ReadOnly = true;
 			grdOrden.AllowUserToAddRows = false;

@@ -29,15 +29,15 @@ namespace Galnelin.WorkShop.COrdenTrabajo
 		public cOrdenTrabajo_HojaInspeccion()
 		{
 			Panel pnlBotones = new Panel { Dock = DockStyle.Top, Height = 30 };
-			lblTitulo.SetBounds(4, 8, 460, 20);
+			lblTitulo.SetBounds(4, 8, 330, 20);
 			cmdNuevoHojaInspeccion.Text = "Nueva";
-			cmdNuevoHojaInspeccion.SetBounds(310, 3, 80, 24);
+			cmdNuevoHojaInspeccion.SetBounds(340, 3, 80, 24);
 			cmdEliminarHojaInspeccion.Text = "Eliminar";
-			cmdEliminarHojaInspeccion.SetBounds(394, 3, 80, 24);
+			cmdEliminarHojaInspeccion.SetBounds(424, 3, 80, 24);
 			ultraButton1.Text = "Imprimir";
-			ultraButton1.SetBounds(478, 3, 80, 24);
-			Label lblMecanico = new Label { Text = "Mecanico:", Bounds = new System.Drawing.Rectangle(470, 8, 66, 20) };
-			cmbMecanico.SetBounds(540, 4, 180, 21);
+			ultraButton1.SetBounds(508, 3, 80, 24);
+			Label lblMecanico = new Label { Text = "Mecanico:", Bounds = new System.Drawing.Rectangle(594, 8, 62, 20) };
+			cmbMecanico.SetBounds(660, 4, 180, 21);
 			cmbMecanico.DropDownStyle = ComboBoxStyle.DropDownList;
 			pnlBotones.Controls.AddRange(new Control[] { lblTitulo, cmdNuevoHojaInspeccion, cmdEliminarHojaInspeccion, ultraButton1, lblMecanico, cmbMecanico });
 			grdHojaInspeccion.Dock = DockStyle.Fill;
