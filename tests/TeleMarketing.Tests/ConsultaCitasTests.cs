@@ -72,7 +72,8 @@ namespace TeleMarketing.Tests
 		[Fact]
 		public void Job25_LoginRefusaYAceptaSoloLaClaveCorrecta()
 		{
-			int iMia = Cita(sVendedor), iAjena = Cita(sOtro);
+			int iMia = Cita(sVendedor);
+			Cita(sOtro);
 			List<string> vistas = Ventanas.Responder(() => Abrir("citas", "login"), f =>
 			{
 				if (!(f is frmLoginConsultaCitas)) { Ventanas.Cerrar(f, DialogResult.OK); return; }
