@@ -412,7 +412,6 @@ namespace TeleMarketing.Formularios
             this.toolTip1.SetToolTip(this.cmdEliminar, "Elimina la cita seleccionada.");
             this.cmdEliminar.UseFlatMode = Infragistics.Win.DefaultableBoolean.True;
             this.cmdEliminar.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
-            this.cmdEliminar.Visible = false;
             this.cmdEliminar.Click += new System.EventHandler(this.cmdEliminar_Click);
             // 
             // cmdAgregar
@@ -456,7 +455,6 @@ namespace TeleMarketing.Formularios
             this.toolTip1.SetToolTip(this.cmdModificarCita, "Modifica la cita seleccionada.");
             this.cmdModificarCita.UseFlatMode = Infragistics.Win.DefaultableBoolean.True;
             this.cmdModificarCita.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
-            this.cmdModificarCita.Visible = false;
             this.cmdModificarCita.Click += new System.EventHandler(this.cmdModificarCita_Click);
             // 
             // cmdVerDisponibilidad
