@@ -106,9 +106,10 @@ namespace TeleMarketing.Tests
 		public void Trabajo11_CalendarioColoreaLosDiasYListaLasCitasDelDia()
 		{
 			int iCola = Cola(1);
-			DateTime d1 = dHoy.AddDays(1), d2 = dHoy.AddDays(2);
+			DateTime d1 = dHoy.AddDays(1), d2 = dHoy.AddDays(2), d3 = dHoy.AddDays(3);
 			Cita("OTRO", d1);
 			Cita("OTRO", d2); Cita("OTRO", d2);
+			Cita("OTRO", d3); Cita("OTRO", d3); Cita("OTRO", d3);
 			string sOtra = Nuevo();
 			Sql("insert into public.localidades (sucursal, descripcion) values (:p0, 'Otra')", sOtra);
 			Cita("OTRO", d1, sOtra);
@@ -120,6 +121,7 @@ namespace TeleMarketing.Tests
 				visto["tab"] = C<Infragistics.Win.UltraWinTabControl.UltraTabControl>(a, "uTab").SelectedTab.Index;
 				visto["d1"] = mes.CalendarInfo.GetDay(d1, true).Appointments.Select(x => x.Appearance.BackColor).ToList();
 				visto["d2"] = mes.CalendarInfo.GetDay(d2, true).Appointments.Select(x => x.Appearance.BackColor).ToList();
+				visto["d3"] = mes.CalendarInfo.GetDay(d3, true).Appointments.Select(x => x.Appearance.BackColor).Distinct().ToList();
 				mes.PulsarDia(d2);
 				visto["lista"] = detalle.Rows.Count;
 				visto["fecha"] = C<UltraCalendarCombo>(a, "cmbFechaCita").Value;
@@ -135,6 +137,7 @@ namespace TeleMarketing.Tests
 			Assert.Equal(1, visto["tab"]);
 			Assert.Equal(new[] { verde }, visto["d1"]);
 			Assert.Equal(new[] { amarillo, amarillo }, visto["d2"]);
+			Assert.Equal(new[] { Color.FromArgb(128, 128, 255) }, visto["d3"]);
 			Assert.Equal(2, visto["lista"]);
 			Assert.Equal(d2, visto["fecha"]);
 			Assert.Equal(new[] { d1 }, visto["otra"]);
@@ -159,6 +162,22 @@ namespace TeleMarketing.Tests
 			Assert.Equal(1L, Cuenta("from telemercadeo.ecoxtel where colatrabajoid = :p0::int and grupo = 1 and respuesta = 1 and telefono = '2222-3333'", iCola.ToString()));
 		}
 	
+
+		/// <summary>
+		/// La fecha de hoy es la del servidor, no la de la estacion: con el servidor en otra zona horaria (su fecha distinta de
+		/// DateTime.Today) la fecha de la estacion se rechaza si ya paso en el servidor, o la del servidor se acepta.
+		/// </summary>
+		[Fact]
+		public void FechaActualEsLaDelServidor()
+		{
+			Sql("set time zone 'Etc/GMT-14'");
+			if (Galnelin.Core.Tools.Now(psConnection).Date == DateTime.Today) Sql("set time zone 'Etc/GMT+12'");
+			DateTime dServidor = Galnelin.Core.Tools.Now(psConnection).Date, dCita = dServidor > DateTime.Today ? DateTime.Today : dServidor;
+			int iCola = Cola(1);
+			List<string> vistas = Asistente(iCola, a => Agregar(a, dCita));
+			Assert.Equal(dServidor > DateTime.Today, vistas.Contains("La fecha de la cita debe ser mayor o igual que la fecha actual!"));
+			Assert.Equal(dServidor > DateTime.Today ? 0L : 1L, Cuenta("from telemercadeo.citas where colatrabajoid = :p0::int", iCola.ToString()));
+		}
 
 		/// <summary>Con pre-orden: la orden de trabajo y la cita enlazada; luego la promocion que toma el cliente o, si no toma ninguna, la hoja de inspeccion</summary>
 		[Theory]
