@@ -98,7 +98,7 @@ namespace TeleMarketing.Datasets
 		{
 			public clientes1DataTable() : base("clientes1", "vehiculoid",
 				"clienteid", typeof(string), "nombrecompleto", typeof(string), "seleccionar", typeof(bool), "codigovendedor", typeof(string),
-				"vehiculoid", typeof(int), "cttrabajada", typeof(bool), "colatrabajoid", typeof(int)) { }
+				"vehiculoid", typeof(int), "cttrabajada", typeof(bool), "colatrabajoid", typeof(int)) { Columns["cttrabajada"].DefaultValue = false; }
 		}
 
 		public class clientes1Row : FilaTipada

@@ -134,6 +134,8 @@ namespace TeleMarketing.Tests
 				Fila(general, nuevas[0].clienteid).Appearance.BackColor.ToArgb());
 			Assert.False(C<UltraCheckEditor>("chkSelectAllClientesColaTrabajo").Checked);
 			Assert.All(agentesGrid.Rows, f => Assert.False((bool)f.Cells["seleccionar"].Value));
+			C<UltraCheckEditor>("chkSelectAllColaTrabajoTelevendedores").Checked = true;
+			Assert.Equal(8, Grid("grdDetalleClientesTelevendedores").Rows.Count(f => (bool)f.Cells["seleccionar"].Value));
 		}
 
 		/// <summary>Los trabajados no se desasocian; No deja todo; Si pone ct_asignada = false y libera al cliente</summary>
