@@ -79,9 +79,9 @@ namespace TeleMarketing.Formularios
         {
             InitializeComponent();
 
-            this.cmbFechaColaTrabajo.Value = DateTime.Now;
             this.psConnection = pConnection;
             this.sSucursal = pSucursal;
+            this.cmbFechaColaTrabajo.Value = DateTime.Now;
             CargarSucursales();
             CargarTiposCliente();
 
