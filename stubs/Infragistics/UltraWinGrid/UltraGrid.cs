@@ -230,6 +230,8 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 			finally { construyendo = false; }
 			MostrarActiva();
+			// A row added first becomes current and, with EditOnEnter, is edited before its values were put in.
+			if (IsCurrentCellInEditMode) RefreshEdit();
 		}
 
 		/// <summary>Puts a row's values, colours and read-only state into its view row.</summary>
