@@ -227,11 +227,11 @@ namespace Infragistics.Win.UltraWinGrid
 					indiceVista[f] = base.Rows.Add(r);
 					PintarFila(f);
 				}
+				// The first row added became current and, with EditOnEnter, was edited before its values were put in.
+				if (IsCurrentCellInEditMode) CancelEdit();
 			}
 			finally { construyendo = false; }
 			MostrarActiva();
-			// A row added first becomes current and, with EditOnEnter, is edited before its values were put in.
-			if (IsCurrentCellInEditMode) RefreshEdit();
 		}
 
 		/// <summary>Puts a row's values, colours and read-only state into its view row.</summary>
