@@ -229,6 +229,8 @@ namespace Infragistics.Win.UltraWinGrid
 					indiceVista[f] = base.Rows.Add(r);
 					PintarFila(f);
 				}
+				// The first row added became current and, with EditOnEnter, was edited before its values were put in.
+				if (IsCurrentCellInEditMode) CancelEdit();
 			}
 			finally { construyendo = false; }
 			MostrarActiva();
