@@ -1,13 +1,11 @@
 // Stand-in for Infragistics.Win.UltraWinTabControl: a tab control drawn from WinForms parts (a strip of tab
 // buttons over the pages), written from the screens under src/. Hidden tabs get no button; the controls of
-// SharedControls are moved onto whichever page is shown. No tab is selected until one is chosen (raising the events) or
-// the control is created (shown): then the first visible tab is taken without events.
+// SharedControls are moved onto whichever page is shown.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTabControl
@@ -116,11 +114,12 @@ namespace Infragistics.Win.UltraWinTabControl
 				b.Click += (s, e) => Seleccionar(tab);
 				cabecera.Controls.Add(b);
 			}
-			if (seleccionada != null && (!seleccionada.Visible || !Tabs.Contains(seleccionada)))
+			if (seleccionada == null || !seleccionada.Visible || !Tabs.Contains(seleccionada))
 			{
 				UltraTab primera = null;
 				foreach (UltraTab t in Tabs) if (t.Visible) { primera = t; break; }
-				Seleccionar(primera);
+				if (seleccionada == null) { seleccionada = primera; Mostrar(); }
+				else Seleccionar(primera);
 			}
 			else Mostrar();
 		}
@@ -157,7 +156,7 @@ namespace Infragistics.Win.UltraWinTabControl
 			if (e.Control is UltraTabPageControl || e.Control is UltraTabSharedControlsPage) e.Control.Visible = e.Control == seleccionada?.TabPage;
 		}
 
-		protected override void OnCreateControl() { base.OnCreateControl(); if (seleccionada == null) seleccionada = Tabs.FirstOrDefault(t => t.Visible); Mostrar(); }
+		protected override void OnCreateControl() { base.OnCreateControl(); Mostrar(); }
 		public void BeginInit() { }
 		public void EndInit() { Mostrar(); }
 	}
