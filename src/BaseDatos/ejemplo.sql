@@ -48,6 +48,9 @@ INSERT INTO telemercadeo.citas (clienteid, vehiculoid, vendedorid, observaciones
 	JOIN taller.vehiculos v ON v.placa = c.placa LEFT JOIN taller.ordentrabajo ot ON ot.vehiculoid = v.vehiculoid;
 UPDATE taller.ordentrabajo ot SET citaid = c.citaid FROM telemercadeo.citas c WHERE c.orden_trabajo = ot.ordentrabajoid;
 
+-- The branch's cones (12 is on a work order; 13 and 14 are free to assign).
+INSERT INTO taller.conos (cono, sucursal) VALUES ('12', '01'), ('13', '01'), ('14', '01');
+
 -- Telesales scripts: a page per wizard tab and queue type.
 INSERT INTO telemercadeo.scripts (tabkey, tipo_colatrabajo, url_script)
 	SELECT k, t, 'about:blank#' || replace(lower(k), ' ', '-') || '-' || t

@@ -29,7 +29,7 @@ namespace Devart.Data.PostgreSql
 		internal NpgsqlConnection npConnection;
 		internal NpgsqlTransaction npTransaction;
 
-		/// <summary>Acepta las claves de Devart (User Id, Password, Host, Port, Database); las que Npgsql no conoce se ignoran.</summary>
+		/// <summary>Acepta las claves User Id, Password, Host, Port y Database; las que Npgsql no conoce se ignoran.</summary>
 		public PgSqlConnection(string pCadena)
 		{
 			var dbCadena = new DbConnectionStringBuilder { ConnectionString = pCadena };

@@ -37,8 +37,7 @@ namespace Infragistics.Win.UltraWinGrid
 		UltraGridRows filas; bool sucio = true;
 		/// <summary>Called after a change of rows (true) or of one row's values (false, with the row).</summary>
 		internal Action<UltraGridRow> AlCambiarFila; internal Action AlCambiar; internal Action AlEnlazar;
-		internal object Dueno;
-		internal Enlace(object dueno) { Dueno = dueno; Layout = new UltraGridLayout(this); }
+		internal Enlace() { Layout = new UltraGridLayout(this); }
 
 		internal void Enlazar()
 		{
@@ -179,7 +178,6 @@ namespace Infragistics.Win.UltraWinGrid
 	{
 		public ColScrollRegion(int extent) { Extent = extent; }
 		public int Extent { get; set; }
-		public int Position { get; set; }
 		public int ScrollPosition { get; set; }
 	}
 
@@ -346,12 +344,10 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 		/// <summary>The bound DataRow.</summary>
 		public DataRow DataRow { get; }
-		public object ListObject { get { return DataRow; } }
 		public UltraGridBand Band { get; }
 		public UltraGridRow ParentRow { get; }
 		public CellsCollection Cells { get; }
 		public ChildBandsCollection ChildBands { get; }
-		public bool HasChild() { return ChildBands.Count > 0 && ChildBands[0].Rows.Count > 0; }
 		public int Index { get { return (ParentRow == null ? Enlace.Filas() : Enlace.Hijas(ParentRow)).IndexOf(this); } }
 		public Activation Activation { get { return activacion; } set { activacion = value; Enlace.FilaCambiada(this); } }
 		public bool Hidden { get; set; }
@@ -368,12 +364,6 @@ namespace Infragistics.Win.UltraWinGrid
 		/// <summary>Deletes the bound DataRow.</summary>
 		public bool Delete(bool displayPrompt) { DataRow.Delete(); return true; }
 		public bool Delete() { return Delete(true); }
-		/// <summary>Expanding raises the grid's BeforeRowExpanded (cancelable) and then shows the child rows.</summary>
-		public bool Expanded
-		{
-			get { return Expandida; }
-			set { if (Enlace.Dueno is UltraGrid g) g.ExpandirFila(this, value); else Expandida = value; }
-		}
 		public void Refresh() { Enlace.FilaCambiada(this); }
 	}
 
@@ -485,8 +475,5 @@ namespace Infragistics.Win.UltraWinGrid
 	/// <summary>A PrintDocument for a grid.</summary>
 	public class UltraGridPrintDocument : System.Drawing.Printing.PrintDocument
 	{
-		public UltraGridPrintDocument() { }
-		public UltraGridPrintDocument(System.ComponentModel.IContainer c) { c.Add(this); }
-		public UltraGrid Grid { get; set; }
 	}
 }

@@ -24,7 +24,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public UltraCombo()
 		{
-			enlace = new Enlace(this);
+			enlace = new Enlace();
 			enlace.AlCambiar = () => { sucio = true; if (IsHandleCreated && !pendiente && !IsDisposed) { pendiente = true; BeginInvoke((Action)Asegurar); } };
 			enlace.AlCambiarFila = f => enlace.AlCambiar();
 		}

@@ -20,7 +20,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public UltraGrid()
 		{
-			enlace = new Enlace(this) { AlCambiar = Programar, AlCambiarFila = RefrescarFila };
+			enlace = new Enlace() { AlCambiar = Programar, AlCambiarFila = RefrescarFila };
 			enlace.AlEnlazar = () => { if (enlace.Tabla != null) InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout)); };
 			AutoGenerateColumns = false; AllowUserToAddRows = false; AllowUserToDeleteRows = false; AllowUserToResizeRows = false;
 			MultiSelect = false; EditMode = DataGridViewEditMode.EditOnEnter; RowHeadersWidth = 24;

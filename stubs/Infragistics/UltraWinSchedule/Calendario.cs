@@ -123,7 +123,6 @@ namespace Infragistics.Win.UltraWinSchedule
 		public UltraCalendarLook(IContainer container) { container.Add(this); }
 		public Appearance ActiveDayAppearance { get; set; }
 		public Appearance SelectedHolidayAppearance { get; set; }
-		public Appearance TodayAppearance { get; set; }
 		public List<DayOfWeekLook> DaysOfWeekLook { get; } = new List<DayOfWeekLook>();
 		public ViewStyle ViewStyle { get; set; }
 	}
@@ -277,7 +276,6 @@ namespace Infragistics.Win.UltraWinSchedule
 		public List<CalendarCombo.DateButton> DateButtons { get; } = new List<CalendarCombo.DateButton>();
 		public int NonAutoSizeHeight { get; set; }
 		public Appearance Appearance { get; set; }
-		public string NullDateLabel { get; set; }
 	}
 }
 
