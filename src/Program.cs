@@ -29,7 +29,7 @@ namespace TeleMarketing
 				}
 				return 0;
 			}
-			catch (ArgumentException)
+			catch (ArgumentException e) when (e.Message == USO)
 			{
 				Console.Error.WriteLine(USO);
 				return 1;

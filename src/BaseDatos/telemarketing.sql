@@ -237,6 +237,8 @@ CREATE TABLE telemercadeo.citas (
 CREATE FUNCTION telemercadeo.sp_insert_cita(p_clienteid text, p_vehiculoid int, p_vendedorid text, p_observacion text,
 	p_fecha date, p_sucursal text, p_telefono text, p_colatrabajoid int, p_hojainspeccion int, p_ordentrabajoid int)
 RETURNS int LANGUAGE sql AS $$
+	-- the queue the appointment was booked from is worked
+	UPDATE telemercadeo.colatrabajo SET cttrabajada = true WHERE colatrabajoid = p_colatrabajoid;
 	INSERT INTO telemercadeo.citas (clienteid, vehiculoid, vendedorid, observaciones, fecha, sucursal, telefono, colatrabajoid, hojainspeccion, orden_trabajo)
 	VALUES (p_clienteid, p_vehiculoid, p_vendedorid, coalesce(p_observacion, ''), p_fecha, p_sucursal, coalesce(p_telefono, ''),
 		coalesce(p_colatrabajoid, 0), p_hojainspeccion, nullif(p_ordentrabajoid, 0))

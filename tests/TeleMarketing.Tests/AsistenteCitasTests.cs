@@ -160,6 +160,7 @@ namespace TeleMarketing.Tests
 			Assert.Equal(1L, Cuenta("from telemercadeo.citas where colatrabajoid = :p0::int and vendedorid = :p1 and fecha = current_date and observaciones = 'cambio de aceite' and orden_trabajo is null", iCola.ToString(), sVendedor));
 			Assert.Equal(1L, Cuenta("from telemercadeo.eco where colatrabajoid = :p0::int and respuesta", iCola.ToString()));
 			Assert.Equal(1L, Cuenta("from telemercadeo.ecoxtel where colatrabajoid = :p0::int and grupo = 1 and respuesta = 1 and telefono = '2222-3333'", iCola.ToString()));
+			Assert.Equal(1L, Cuenta("from telemercadeo.colatrabajo where colatrabajoid = :p0::int and cttrabajada", iCola.ToString()));
 		}
 	
 
