@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinSchedule;
@@ -36,7 +35,7 @@ namespace TeleMarketing.Tests
 			dHoy = Galnelin.Core.Tools.Now(psConnection).Date;
 		}
 
-		private static T C<T>(object o, string pCampo) => (T)o.GetType().GetField(pCampo, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		private static T C<T>(object o, string pCampo) => Ventanas.Campo<T>(o, pCampo);
 
 		private int Cola(int pTipo) => Convert.ToInt32(Sql("insert into telemercadeo.colatrabajo (vendedorid, clienteid, sucursal, fecha, vehiculoid, tipocola) " +
 			"values (:p0, :p1, :p2, current_date, :p3::int, :p4::int) returning colatrabajoid", sVendedor, sCliente, sSucursal, iVehiculo.ToString(), pTipo.ToString()));

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using TeleMarketing.Formularios;
@@ -35,7 +34,7 @@ namespace TeleMarketing.Tests
 					tab, tab.Replace(" ", ""));
 		}
 
-		static T Campo<T>(object o, string nombre) => (T)o.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		static T Campo<T>(object o, string nombre) => Ventanas.Campo<T>(o, nombre);
 		static UltraGrid Tels(Form a) => Campo<UltraGrid>(a, "grdTelefonos");
 		static void Pulsar(Form f, string boton) => Campo<Button>(f, boton).PerformClick();
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
@@ -33,7 +32,7 @@ namespace TeleMarketing.Tests
 
 		public new void Dispose() { frm?.Dispose(); base.Dispose(); }
 
-		T C<T>(string sNombre) => (T)typeof(frmColaTrabajoManager).GetField(sNombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+		T C<T>(string sNombre) => Ventanas.Campo<T>(frm, sNombre);
 		static string F(DateTime d) => d.ToString("yyyy-MM-dd");
 
 		string Agente(string sColor)

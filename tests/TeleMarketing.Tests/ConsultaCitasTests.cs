@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using TeleMarketing.ControlesDefinidos;
@@ -41,7 +40,7 @@ namespace TeleMarketing.Tests
 		}
 
 		private static T Campo<T>(object o, string nombre) =>
-			(T)o.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+			Ventanas.Campo<T>(o, nombre);
 
 		private UltraGrid Grid => Campo<UltraGrid>(consulta, "grdCitas");
 

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using TeleMarketing.Formularios;
@@ -42,8 +41,8 @@ namespace TeleMarketing.Tests
 			base.Dispose();
 		}
 
-		private T Campo<T>(string pNombre) => (T)ventana.GetType().GetField(pNombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ventana);
-		private static T Campo<T>(Form f, string pNombre) => (T)f.GetType().GetField(pNombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+		private T Campo<T>(string pNombre) => Ventanas.Campo<T>(ventana, pNombre);
+		private static T Campo<T>(Form f, string pNombre) => Ventanas.Campo<T>(f, pNombre);
 		private UltraGrid Grid => Campo<UltraGrid>("grdClientesAsignados");
 		private UltraGridRow Fila(int pCola) => Grid.Rows.Cast<UltraGridRow>().Single(f => Convert.ToInt32(f.Cells["colatrabajoid"].Value) == pCola);
 		private Color Color(string pPicker) => Campo<Infragistics.Win.UltraWinEditors.UltraColorPicker>(pPicker).Color;

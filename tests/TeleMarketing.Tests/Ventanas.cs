@@ -18,6 +18,10 @@ namespace TeleMarketing.Tests
 		public static string Texto(Form f) =>
 			f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string ?? f.Text;
 
+		/// <summary>Campo (control) privado de un formulario</summary>
+		public static T Campo<T>(object o, string pNombre) =>
+			(T)o.GetType().GetField(pNombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+
 		public static bool EsMensaje(Form f) => f.GetType().Name == "MessageBoxForm";
 
 		/// <summary>Cierra la ventana con la respuesta dada</summary>
