@@ -10,7 +10,14 @@ namespace TeleMarketing.Tests
 	{
 		protected PgSqlConnection psConnection = new PgSqlConnection(Environment.GetEnvironmentVariable("TELEMARKETING_TEST_CONN"));
 
-		protected PruebaBD() { psConnection.Open(); }
+		/// <summary>Mono's null WebBrowser: disposing any browser (also a finalizer on the GC thread) leaves a browser that has not
+		/// navigated yet without navigation; the windows of earlier tests are finalized here, before this test makes its own</summary>
+		protected PruebaBD()
+		{
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
+			psConnection.Open();
+		}
 
 		public void Dispose() { psConnection.Close(); }
 
