@@ -306,97 +306,126 @@ namespace TeleMarketing.Formularios
                 MessageBox.Show("Debe escoger una fila", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            // A vehicle row in the child band has no queue columns: the queue, branch and the row
-            // the wizard opens on come from its parent customer row.
-            UltraGridRow filaCola = grdClientesAsignados.ActiveRow.Band == grdClientesAsignados.DisplayLayout.Bands[0] ? grdClientesAsignados.ActiveRow : grdClientesAsignados.ActiveRow.ParentRow;
-            var oColaTrabajo = new ColaTrabajo(psConnection);
-            oColaTrabajo.RecuperarRegistro(Convert.ToInt32(filaCola.Cells["colatrabajoid"].Value));
-            // The worked flag is read again from the database rather than from the grid cell,
-            // so a queue worked since the last load is still refused.
-            if (!oColaTrabajo.CtTrabajada)
+            if (grdClientesAsignados.ActiveRow.Band == grdClientesAsignados.DisplayLayout.Bands[0])
             {
-                string sClienteID = filaCola.Cells["clienteid"].Value.ToString();
-                string sSucursalActiva = filaCola.Cells["sucursal"].Value.ToString();
-                var nColaTrabajoId = Convert.ToInt32(filaCola.Cells["colatrabajoid"].Value);
+                var oColaTrabajo = new ColaTrabajo(psConnection);
+                oColaTrabajo.RecuperarRegistro(Convert.ToInt32(grdClientesAsignados.ActiveRow.Cells["colatrabajoid"].Value));
+                // The worked flag is read again from the database rather than from the grid cell,
+                // so a queue worked since the last load is still refused.
+                if (!oColaTrabajo.CtTrabajada)
+                {
+                    string sClienteID = grdClientesAsignados.ActiveRow.Cells["clienteid"].Value.ToString();
+                    string sSucursalActiva = grdClientesAsignados.ActiveRow.Cells["sucursal"].Value.ToString();
+                    var nColaTrabajoId = Convert.ToInt32(grdClientesAsignados.ActiveRow.Cells["colatrabajoid"].Value);
 
 
-                // The first entry closes whatever status the combo shows, so the combo must
-                // always hold the status last opened in the log. If this write fails, nothing
-                // else happens: no dialog opens and the grid is not reloaded.
-                var oEntradaLogFinDisponibilidad = new EntradaLog(psConnection)
-                {
-                    VendedorId = txtCodigoVendedor.Text.Trim(),
-                    TipoEvento = EnumeradoresLog.LogTipoEvento.Fin,
-                    ClienteID = "",
-                    Evento = (EnumeradoresLog.LogEventos) cmbEstadoActual.Value
-                };
-                if (!oEntradaLogFinDisponibilidad.RegistrarEntradaEnLog())
-                {
-                    MessageBox.Show("No se pudo escribir en el log..Fin de Disponibilidad", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
+                    // The first entry closes whatever status the combo shows, so the combo must
+                    // always hold the status last opened in the log. If this write fails, nothing
+                    // else happens: no dialog opens and the grid is not reloaded.
+                    var oEntradaLogFinDisponibilidad = new EntradaLog(psConnection)
+                    {
+                        VendedorId = txtCodigoVendedor.Text.Trim(),
+                        TipoEvento = EnumeradoresLog.LogTipoEvento.Fin,
+                        ClienteID = "",
+                        Evento = (EnumeradoresLog.LogEventos) cmbEstadoActual.Value
+                    };
+                    if (!oEntradaLogFinDisponibilidad.RegistrarEntradaEnLog())
+                    {
+                        MessageBox.Show("No se pudo escribir en el log..Fin de Disponibilidad", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
+                    // From here on a failed log write only warns and the call still goes ahead.
+                    // The combo moves to 2 (contact effort) only when this start entry was stored.
+                    var oEntradaLogEsfuerzoContacto = new EntradaLog(psConnection)
+                    {
+                        VendedorId = txtCodigoVendedor.Text.Trim(),
+                        TipoEvento = EnumeradoresLog.LogTipoEvento.Inicio,
+                        ClienteID = sClienteID,
+                        ColaTrabajoID = nColaTrabajoId,
+                        Evento = EnumeradoresLog.LogEventos.EsfuerzoContacto
+                    };
+                    if (!oEntradaLogEsfuerzoContacto.RegistrarEntradaEnLog())
+                    {
+                        MessageBox.Show("No se pudo escribir en el log...Inicio Esfuerzo de Contacto", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }else
+                        cmbEstadoActual.Value = 2;
+
+
+                    var asistenteCitas = new frmAsistenteParaCitas(psConnection, sClienteID, grdClientesAsignados.ActiveRow, sSucursal, txtCodigoVendedor.Text.Trim(), nColaTrabajoId, oColaTrabajo.TipoCola, oColaTrabajo.EsLlamadaSeguimiento);
+
+                    // The client maintenance form opens only when the wizard returned OK and
+                    // reports contact.
+                    if (asistenteCitas.ShowDialog(this) == DialogResult.OK)
+                    {
+                        if (asistenteCitas.HuboContacto())
+                            new frmMantenimientoClientesdeTaller(psConnection, sSucursalActiva, psConnection.UserId, true, sClienteID) { MostrarScriptTeleventas = true, TipoColaTrabajo = oColaTrabajo.TipoCola }.ShowDialog();
+                    }
+
+                    var oEntradaLogFinEsfuerzoContacto = new EntradaLog(psConnection)
+                    {
+                        VendedorId = txtCodigoVendedor.Text.Trim(),
+                        TipoEvento = EnumeradoresLog.LogTipoEvento.Fin,
+                        ClienteID = sClienteID,
+                        ColaTrabajoID = nColaTrabajoId,
+                        Evento = EnumeradoresLog.LogEventos.EsfuerzoContacto
+                    };
+                    if (!oEntradaLogFinEsfuerzoContacto.RegistrarEntradaEnLog())
+                    {
+                        MessageBox.Show("No se pudo escribir en el log...Cerrar Esfuerzo de Contacto", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
+                    // After the wizard closes, contact effort is ended and post-call (3) is
+                    // started. The agent stays in status 3 until a status is picked in the
+                    // explorer bar, which writes the matching end entry.
+                    var oEntradaLogInicioPosllamada = new EntradaLog(psConnection)
+                    {
+                        VendedorId = txtCodigoVendedor.Text.Trim(),
+                        TipoEvento = EnumeradoresLog.LogTipoEvento.Inicio,
+                        ClienteID = sClienteID,
+                        ColaTrabajoID = nColaTrabajoId,
+                        Evento = EnumeradoresLog.LogEventos.PosLlamada
+                    };
+                    if (!oEntradaLogInicioPosllamada.RegistrarEntradaEnLog())
+                    {
+                        MessageBox.Show("No se pudo escribir en el log...Iniciar Posllamada", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }else
+                        cmbEstadoActual.Value = 3;
                 }
-                // From here on a failed log write only warns and the call still goes ahead.
-                // The combo moves to 2 (contact effort) only when this start entry was stored.
-                var oEntradaLogEsfuerzoContacto = new EntradaLog(psConnection)
+                else
                 {
-                    VendedorId = txtCodigoVendedor.Text.Trim(),
-                    TipoEvento = EnumeradoresLog.LogTipoEvento.Inicio,
-                    ClienteID = sClienteID,
-                    ColaTrabajoID = nColaTrabajoId,
-                    Evento = EnumeradoresLog.LogEventos.EsfuerzoContacto
-                };
-                if (!oEntradaLogEsfuerzoContacto.RegistrarEntradaEnLog())
-                {
-                    MessageBox.Show("No se pudo escribir en el log...Inicio Esfuerzo de Contacto", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                }else
-                    cmbEstadoActual.Value = 2;
-
-
-                var asistenteCitas = new frmAsistenteParaCitas(psConnection, sClienteID, filaCola, sSucursal, txtCodigoVendedor.Text.Trim(), nColaTrabajoId, oColaTrabajo.TipoCola, oColaTrabajo.EsLlamadaSeguimiento);
-
-                // The client maintenance form opens only when the wizard returned OK and
-                // reports contact.
-                if (asistenteCitas.ShowDialog(this) == DialogResult.OK)
-                {
-                    if (asistenteCitas.HuboContacto())
-                        new frmMantenimientoClientesdeTaller(psConnection, sSucursalActiva, psConnection.UserId, true, sClienteID) { MostrarScriptTeleventas = true, TipoColaTrabajo = oColaTrabajo.TipoCola }.ShowDialog();
+                    // This only repaints from the current grid data; the reload at the end of the
+                    // method brings in the database state.
+                    PintarFilas();
+                    MessageBox.Show("Esta cola de trabajo ya fue trabajada!", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-
-                var oEntradaLogFinEsfuerzoContacto = new EntradaLog(psConnection)
-                {
-                    VendedorId = txtCodigoVendedor.Text.Trim(),
-                    TipoEvento = EnumeradoresLog.LogTipoEvento.Fin,
-                    ClienteID = sClienteID,
-                    ColaTrabajoID = nColaTrabajoId,
-                    Evento = EnumeradoresLog.LogEventos.EsfuerzoContacto
-                };
-                if (!oEntradaLogFinEsfuerzoContacto.RegistrarEntradaEnLog())
-                {
-                    MessageBox.Show("No se pudo escribir en el log...Cerrar Esfuerzo de Contacto", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                }
-                // After the wizard closes, contact effort is ended and post-call (3) is
-                // started. The agent stays in status 3 until a status is picked in the
-                // explorer bar, which writes the matching end entry.
-                var oEntradaLogInicioPosllamada = new EntradaLog(psConnection)
-                {
-                    VendedorId = txtCodigoVendedor.Text.Trim(),
-                    TipoEvento = EnumeradoresLog.LogTipoEvento.Inicio,
-                    ClienteID = sClienteID,
-                    ColaTrabajoID = nColaTrabajoId,
-                    Evento = EnumeradoresLog.LogEventos.PosLlamada
-                };
-                if (!oEntradaLogInicioPosllamada.RegistrarEntradaEnLog())
-                {
-                    MessageBox.Show("No se pudo escribir en el log...Iniciar Posllamada", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                }else
-                    cmbEstadoActual.Value = 3;
             }
             else
             {
-                // This only repaints from the current grid data; the reload at the end of the
-                // method brings in the database state.
-                PintarFilas();
-                MessageBox.Show("Esta cola de trabajo ya fue trabajada!", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                // A vehicle row in the child band has no queue columns. The queue id and branch
+                // therefore come from the parent customer row, while the customer id comes from
+                // the vehicle row itself. This path writes no log entries and leaves the status
+                // unchanged.
+                string sClienteID = grdClientesAsignados.ActiveRow.Cells["clienteid"].Value.ToString();
+                var nColaTrabajoId = Convert.ToInt32(grdClientesAsignados.ActiveRow.ParentRow.Cells["colatrabajoid"].Value);
+                string sSucursalActiva = grdClientesAsignados.ActiveRow.ParentRow.Cells["sucursal"].Value.ToString();
+                var oColaTrabajo = new ColaTrabajo(psConnection);
+                oColaTrabajo.RecuperarRegistro(nColaTrabajoId);
+                if (!oColaTrabajo.CtTrabajada)
+                {
+                    var asistenteCitas = new frmAsistenteParaCitas(psConnection, sClienteID, grdClientesAsignados.ActiveRow.ParentRow, sSucursal, txtCodigoVendedor.Text.Trim(), nColaTrabajoId, oColaTrabajo.TipoCola, oColaTrabajo.EsLlamadaSeguimiento);
+
+                    if (asistenteCitas.ShowDialog(this) == DialogResult.OK)
+                    {
+                        // Unlike the customer-row path, the maintenance form opens on any OK from
+                        // the wizard, without asking HuboContacto and without setting
+                        // TipoColaTrabajo.
+                        new frmMantenimientoClientesdeTaller(psConnection, sSucursalActiva, psConnection.UserId, true, sClienteID) { MostrarScriptTeleventas = true }.ShowDialog();
+                    }
+                }
+                else
+                {
+                    PintarFilas();
+                    MessageBox.Show("Esta cola de trabajo ya fue trabajada!", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
             }
             // The grid is reloaded after every path that got past the row and log checks, so
             // worked flags and colours come from the database again.

@@ -236,9 +236,9 @@ namespace TeleMarketing.Tests
 			Assert.Equal("Ing.", Fila(iCola).Cells["saludo"].Value);
 		}
 
-		/// <summary>Desde la fila del vehiculo: la cola es la de la fila padre; sin contacto no se abre el mantenimiento</summary>
+		/// <summary>Desde la fila del vehiculo: la cola es la de la fila padre; sin log, y el mantenimiento se abre con cualquier OK</summary>
 		[Fact]
-		public void ConcertarCitaDesdeElVehiculoSinContacto()
+		public void ConcertarCitaDesdeElVehiculo()
 		{
 			int iCola = ColaConTelefono(out string sCliente);
 			Abrir();
@@ -249,9 +249,9 @@ namespace TeleMarketing.Tests
 				asistente = f as frmAsistenteParaCitas ?? asistente;
 				Ventanas.Cerrar(f, DialogResult.OK);
 			});
-			Assert.NotNull(asistente);
-			Assert.DoesNotContain("Mantenimiento de Cliente de Taller", vistas);
-			Assert.Equal($"1/2:0 2/1:{iCola} 2/2:{iCola} 3/1:{iCola}", Log());
+			Assert.Equal(iCola, Campo<int>(asistente, "iColaTrabajoID"));
+			Assert.Contains("Mantenimiento de Cliente de Taller", vistas);
+			Assert.Equal("", Log());
 		}
 
 		/// <summary>Sin filas o con la cola trabajada no se abre el asistente ni se escribe el log</summary>
