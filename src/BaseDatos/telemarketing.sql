@@ -256,14 +256,28 @@ CREATE FUNCTION telemercadeo.sp_delete_cita(p_citaid int) RETURNS int LANGUAGE s
 	DELETE FROM telemercadeo.citas WHERE citaid = p_citaid RETURNING citaid
 $$;
 
--- Queue entry chosen by a salesperson (postponed etc.); with or without notes (8 or 9 arguments).
+-- Queue entry chosen by a salesperson (postponed etc.), with its notes (9 arguments).
 CREATE FUNCTION telemercadeo.sp_insert_colatrabajo(p_vendedorid text, p_clienteid text, p_sucursal text, p_hora time, p_fecha date,
-	p_vehiculoid int, p_tipocola int, p_llamadaseguimiento boolean, p_apuntes text DEFAULT '')
+	p_vehiculoid int, p_tipocola int, p_llamadaseguimiento boolean, p_apuntes text)
 RETURNS int LANGUAGE sql AS $$
 	INSERT INTO telemercadeo.colatrabajo (vendedorid, clienteid, sucursal, horasugerida, fecha, vehiculoid, tipocola, es_llamada_seguimiento, apuntes)
 	VALUES (p_vendedorid, p_clienteid, p_sucursal, coalesce(p_hora, '00:00'), p_fecha, p_vehiculoid, coalesce(p_tipocola, 1),
 		coalesce(p_llamadaseguimiento, false), coalesce(p_apuntes, ''))
 	RETURNING colatrabajoid
+$$;
+
+-- Queue entry assigned by the work queue manager (8 arguments; it saves every assigned vehicle, loaded ones included):
+-- a vehicle keeps one assigned entry per date, branch, type and follow-up flag, under the agent saved last.
+CREATE FUNCTION telemercadeo.sp_insert_colatrabajo(p_vendedorid text, p_clienteid text, p_sucursal text, p_hora time, p_fecha date,
+	p_vehiculoid int, p_tipocola int, p_llamadaseguimiento boolean)
+RETURNS int LANGUAGE sql AS $$
+	WITH asignada AS (
+		UPDATE telemercadeo.colatrabajo SET vendedorid = p_vendedorid
+		WHERE vehiculoid = p_vehiculoid AND fecha = p_fecha AND sucursal = p_sucursal AND tipocola = coalesce(p_tipocola, 1)
+			AND es_llamada_seguimiento = coalesce(p_llamadaseguimiento, false) AND ct_asignada
+		RETURNING colatrabajoid)
+	SELECT coalesce((SELECT min(colatrabajoid) FROM asignada), telemercadeo.sp_insert_colatrabajo(p_vendedorid, p_clienteid, p_sucursal,
+		p_hora, p_fecha, p_vehiculoid, p_tipocola, p_llamadaseguimiento, ''))
 $$;
 
 -- Queue entry scheduled by the system.

@@ -166,7 +166,7 @@ namespace TeleMarketing.Tests
 			Assert.Equal(Color.White.ToArgb(), libre.Appearance.BackColor.ToArgb());
 		}
 
-		/// <summary>Nada que guardar, fecha pasada y domingo se rechazan; luego cada vehiculo asignado se guarda para la fecha destino</summary>
+		/// <summary>Nada que guardar, fecha pasada y domingo se rechazan; luego cada vehiculo asignado se guarda para la fecha destino, una vez</summary>
 		[Fact]
 		public void GuardarGuardaCadaVehiculoAsignado()
 		{
@@ -193,6 +193,12 @@ namespace TeleMarketing.Tests
 			if (Asignadas("vendedorid = '" + sA + "'").StartsWith(c2)) { sDe1 = sB; sDe2 = sA; }
 			Assert.Equal(string.Join(" ", new[] { $"{c1}/{sDe1}", $"{c1}/{sDe1}", $"{c2}/{sDe2}" }.OrderBy(s => s, StringComparer.Ordinal)),
 				Asignadas($"fecha = '{F(dLunes.AddDays(1))}' and tipocola = 1 and not es_llamada_seguimiento and ct_asignada and not cttrabajada"));
+
+			// Guardar otra vez lo cargado de la base no agrega filas
+			string sGuardadas = Asignadas("true");
+			Clic("cmdCargarDatos");
+			Assert.Contains("Registrada", Clic("cmdGuardarCambios", DialogResult.Yes).Last());
+			Assert.Equal(sGuardadas, Asignadas("true"));
 		}
 
 		/// <summary>Cada tipo de cola sale de su fuente en la fecha: pendientes sin trabajar, citas abiertas, postergadas, ordenes liberadas (con limite diario)</summary>
