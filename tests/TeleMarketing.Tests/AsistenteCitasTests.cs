@@ -179,7 +179,7 @@ namespace TeleMarketing.Tests
 			Assert.Equal(dServidor > DateTime.Today ? 0L : 1L, Cuenta("from telemercadeo.citas where colatrabajoid = :p0::int", iCola.ToString()));
 		}
 
-		/// <summary>Con pre-orden: la orden de trabajo y la cita enlazada; luego la promocion que toma el cliente o, si no toma ninguna, la hoja de inspeccion</summary>
+		/// <summary>Con pre-orden: la orden de trabajo y la cita enlazada; luego la promocion que toma el cliente, si toma una, y la hoja de inspeccion</summary>
 		[Theory]
 		[InlineData(true)]
 		[InlineData(false)]
@@ -210,7 +210,7 @@ namespace TeleMarketing.Tests
 				sOrden, sCliente, iVehiculo.ToString(), d.ToString("yyyy-MM-dd"), sSucursal, sVendedor));
 			Assert.Equal(1L, Cuenta("from telemercadeo.eco where colatrabajoid = :p0::int and respuesta", iCola.ToString()));
 			Assert.Equal(pTomaPromocion ? 1L : 0L, Cuenta("from taller.ordentrabajo_promociones where ordentrabajoid = :p0::int and promocionid = :p1::int", sOrden, sPromocion));
-			Assert.Equal(pTomaPromocion ? 0L : 1L, Cuenta("from taller.hojainspeccion h join telemercadeo.citas c on c.hojainspeccion = h.hojainspeccionid where h.ordentrabajoid = :p0::int and h.kilometraje = 45000", sOrden));
+			Assert.Equal(1L, Cuenta("from taller.hojainspeccion h join telemercadeo.citas c on c.hojainspeccion = h.hojainspeccionid where h.ordentrabajoid = :p0::int and h.kilometraje = 45000", sOrden));
 		}
 
 		/// <summary>Las citas propias se cargan, modifican y eliminan (el calendario se recarga); las de otro vendedor son de consulta</summary>

@@ -8,7 +8,8 @@ namespace Galnelin.WorkShop
 	/// <summary>
 	/// Promociones vigentes del taller para el vehiculo (taller.promociones activas de la sucursal,
 	/// de la marca del vehiculo o de todas, que el vehiculo no haya tomado ya). La que el cliente toma se registra
-	/// en la orden de trabajo (taller.ordentrabajo_promociones) y devuelve OK; si no, Cancel.
+	/// en la orden de trabajo (taller.ordentrabajo_promociones) y devuelve Yes; si no, Cancel. El asistente abre la hoja
+	/// de inspeccion en ambos casos (solo OK la omitiria).
 	/// Con MostrarVisorScriptTeleventas muestra el script "Promociones" del tipo de cola de la cita.
 	/// </summary>
 	public class frmPromocionesComboTaller : Form
@@ -120,7 +121,7 @@ namespace Galnelin.WorkShop
 			try
 			{
 				cmd.ExecuteNonQuery();
-				DialogResult = DialogResult.OK;
+				DialogResult = DialogResult.Yes;
 			}
 			catch (Exception ex)
 			{
