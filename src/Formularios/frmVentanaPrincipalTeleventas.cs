@@ -316,7 +316,9 @@ namespace TeleMarketing.Formularios
                 {
                     string sClienteID = grdClientesAsignados.ActiveRow.Cells["clienteid"].Value.ToString();
                     string sSucursalActiva = grdClientesAsignados.ActiveRow.Cells["sucursal"].Value.ToString();
-                    var nColaTrabajoId = Convert.ToInt32(grdClientesAsignados.ActiveRow.Cells["colatrabajoid"].Value);
+                    // A vehicle row has no queue columns: its queue is the one of its customer row.
+                var filaCola = grdClientesAsignados.ActiveRow.Band.Index == 0 ? grdClientesAsignados.ActiveRow : grdClientesAsignados.ActiveRow.ParentRow;
+                var nColaTrabajoId = Convert.ToInt32(filaCola.Cells["colatrabajoid"].Value);
 
 
                     // The first entry closes whatever status the combo shows, so the combo must
@@ -451,13 +453,15 @@ namespace TeleMarketing.Formularios
         {
             if (e.KeyCode == Keys.F8 && grdClientesAsignados.ActiveRow != null)
             {
-                var nColaTrabajoId = Convert.ToInt32(grdClientesAsignados.ActiveRow.Cells["colatrabajoid"].Value);
+                // A vehicle row has no queue columns: its queue is the one of its customer row.
+                var filaCola = grdClientesAsignados.ActiveRow.Band.Index == 0 ? grdClientesAsignados.ActiveRow : grdClientesAsignados.ActiveRow.ParentRow;
+                var nColaTrabajoId = Convert.ToInt32(filaCola.Cells["colatrabajoid"].Value);
                 var oColaTrabajo = new ColaTrabajo(psConnection);
                 oColaTrabajo.RecuperarRegistro(nColaTrabajoId);
                 if (!oColaTrabajo.CtTrabajada)
                 {
                     // The grid reloads after the postpone dialog whatever its result.
-                    var postergarCola = new frmPostegarColaTrabajo(psConnection, nColaTrabajoId, Convert.ToInt32(grdClientesAsignados.ActiveRow.Cells["vehiculoid"].Value));
+                    var postergarCola = new frmPostegarColaTrabajo(psConnection, nColaTrabajoId, Convert.ToInt32(filaCola.Cells["vehiculoid"].Value));
                     postergarCola.ShowDialog(this);
                     cmdRecargarDatos_Click(sender, e);
                     return;

@@ -182,6 +182,23 @@ namespace TeleMarketing.Tests
 			Assert.Equal(Color("ColorFilaTrabajadas"), Fila(iCola).Appearance.BackColor);
 		}
 
+		/// <summary>F8 en la fila del vehiculo posterga la cola de su fila de cliente</summary>
+		[Fact]
+		public void F8DesdeElVehiculoPostergaLaColaDelCliente()
+		{
+			int iCola = Cola();
+			Abrir();
+			Grid.ExpandirFila(Fila(iCola), true);
+			Grid.ActiveRow = Fila(iCola).ChildBands[0].Rows[0];
+			var vistas = Ventanas.Responder(() => Grid.PulsarTecla(Keys.F8), f =>
+			{
+				Campo<DateTimePicker>(f, "dtpFecha").Value = DateTime.Today.AddDays(1);
+				Campo<Button>(f, "cmdAceptar").PerformClick();
+			});
+			Assert.Equal(new[] { "Postergar Cola de Trabajo" }, vistas);
+			Assert.Equal(2L, Sql("select count(*) from telemercadeo.colatrabajo where clienteid = (select clienteid from telemercadeo.colatrabajo where colatrabajoid = :p0::int and cttrabajada)", iCola));
+		}
+
 		/// <summary>Cancelar no guarda nada; una cola trabajada (en la base, aunque la fila no lo muestre) se rechaza</summary>
 		[Fact]
 		public void F8CanceladoOTrabajadaNoPosterga()
