@@ -13,6 +13,7 @@ namespace TeleMarketing
 	public static class Program
 	{
 		public const string USO = "Uso: TeleMarketing.exe televentas CODIGOVENDEDOR | colatrabajo | citas [login]";
+		public const string VENDEDOR_DESCONOCIDO = "No existe el televendedor ";
 
 		[STAThread]
 		public static int Main(string[] args)
@@ -29,9 +30,9 @@ namespace TeleMarketing
 				}
 				return 0;
 			}
-			catch (ArgumentException e) when (e.Message == USO)
+			catch (ArgumentException e) when (e.Message == USO || e.Message.StartsWith(VENDEDOR_DESCONOCIDO))
 			{
-				Console.Error.WriteLine(USO);
+				Console.Error.WriteLine(e.Message);
 				return 1;
 			}
 			finally
@@ -41,12 +42,19 @@ namespace TeleMarketing
 		}
 
 		/// <summary>
-		/// Crea la pantalla del comando; null cuando se cancela el login de citas.
+		/// Crea la pantalla del comando; null cuando se cancela el login de citas. Un televendedor que public.vendedores
+		/// no tiene se rechaza, como un comando desconocido.
 		/// </summary>
 		public static Form CrearPantalla(string[] args, PgSqlConnection psConnection, string sSucursal)
 		{
 			if (args.Length == 2 && args[0] == "televentas")
 			{
+				Clases.Vendedor vendedor = new Clases.Vendedor(psConnection);
+				vendedor.RecuperarRegistro(args[1]);
+				if (!vendedor.RECUPERADO)
+				{
+					throw new ArgumentException(VENDEDOR_DESCONOCIDO + args[1]);
+				}
 				return new frmVentanaPrincipalTeleventas(psConnection, sSucursal, args[1]);
 			}
 			if (args.Length == 1 && args[0] == "colatrabajo")

@@ -5,7 +5,7 @@ namespace TeleMarketing.Tests
 {
 	/// <summary>
 	/// Los comandos del arranque abren su pantalla por Program.CrearPantalla en las pruebas de cada trabajo; aqui, un comando
-	/// desconocido da el uso.
+	/// desconocido da el uso y un televendedor desconocido se rechaza.
 	/// </summary>
 	public class ProgramaTests : PruebaBD
 	{
@@ -13,6 +13,13 @@ namespace TeleMarketing.Tests
 		public void ComandoDesconocidoDaElUso()
 		{
 			Assert.Equal(Program.USO, Assert.Throws<ArgumentException>(() => Program.CrearPantalla(new[] { "citas", "otro" }, psConnection, Nuevo())).Message);
+		}
+
+		[Fact]
+		public void TelevendedorDesconocidoSeRechaza()
+		{
+			string sVendedor = Nuevo();
+			Assert.Equal(Program.VENDEDOR_DESCONOCIDO + sVendedor, Assert.Throws<ArgumentException>(() => Program.CrearPantalla(new[] { "televentas", sVendedor }, psConnection, Nuevo())).Message);
 		}
 	}
 }
