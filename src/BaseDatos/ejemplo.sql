@@ -23,13 +23,13 @@ INSERT INTO taller.vehiculos (clienteid, placa, marca, modelo, anio, color, odom
 	('C003', 'PCK789', 'Nissan', 'Frontier', 2020, 'Blanco', 60000, 80, current_date - 60, current_date + 1, current_date - 60),
 	('C003', 'PCK790', 'Nissan', 'Frontier', 2021, 'Blanco', 30000, 80, current_date - 60, current_date + 5, current_date - 60);
 INSERT INTO taller.clientetelefonos (clienteid, telefono, tipo, numero_equivocado) VALUES
-	('C001', '22334455', 'Casa', false), ('C001', '99887766', 'Celular', false),
-	('C002', '33445566', 'Celular', false), ('C002', '22001100', 'Casa', true),
-	('C003', '25550000', 'Oficina', false);
+	('C001', '(504)2233-4455', 'Casa', false), ('C001', '(504)9988-7766', 'Celular', false),
+	('C002', '(504)3344-5566', 'Celular', false), ('C002', '(504)2200-1100', 'Casa', true),
+	('C003', '(504)2555-0000', 'Oficina', false);
 INSERT INTO taller.clientecorreoelectronico VALUES
 	('C001', 'jcperez@example.com', 'Personal'), ('C003', 'flota@example.com', 'Trabajo');
 INSERT INTO taller.clientecontactos (clienteid, nombre, apellido, celular, telefono) VALUES
-	('C003', 'Pedro', 'Castillo', '98765432', '25550001');
+	('C003', 'Pedro', 'Castillo', '(504)9876-5432', '(504)2555-0001');
 
 -- Today's queue of V001: a normal call, a follow-up call and an appointment reminder.
 INSERT INTO telemercadeo.colatrabajo (vendedorid, clienteid, sucursal, horasugerida, fecha, vehiculoid, tipocola, es_llamada_seguimiento)
@@ -43,8 +43,8 @@ INSERT INTO taller.ordentrabajo (clienteid, vehiculoid, vendedorid, conito, sucu
 	FROM (VALUES ('PCK789', 'CITA'), ('ABC123', '12')) o (placa, c) JOIN taller.vehiculos v ON v.placa = o.placa;
 INSERT INTO telemercadeo.citas (clienteid, vehiculoid, vendedorid, observaciones, fecha, sucursal, telefono, codigovendedor_asignado, orden_trabajo)
 	SELECT v.clienteid, v.vehiculoid, 'V001', o, current_date + d, '01', t, a, ot.ordentrabajoid
-	FROM (VALUES ('PCK789', 'Mantenimiento 60,000 km', 0, '25550000', 'V101'), ('HDX456', 'Revision de frenos', 0, '33445566', ''),
-		('PCK790', 'Cambio de aceite', 2, '25550000', '')) c (placa, o, d, t, a)
+	FROM (VALUES ('PCK789', 'Mantenimiento 60,000 km', 0, '(504)2555-0000', 'V101'), ('HDX456', 'Revision de frenos', 0, '(504)3344-5566', ''),
+		('PCK790', 'Cambio de aceite', 2, '(504)2555-0000', '')) c (placa, o, d, t, a)
 	JOIN taller.vehiculos v ON v.placa = c.placa LEFT JOIN taller.ordentrabajo ot ON ot.vehiculoid = v.vehiculoid;
 UPDATE taller.ordentrabajo ot SET citaid = c.citaid FROM telemercadeo.citas c WHERE c.orden_trabajo = ot.ordentrabajoid;
 

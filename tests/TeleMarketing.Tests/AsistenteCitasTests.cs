@@ -28,7 +28,7 @@ namespace TeleMarketing.Tests
 			Sql("insert into telemercadeo.taller_bahias (sucursal, cantidad_bahias) values (:p0, 3)", sSucursal);
 			iVehiculo = ClienteConVehiculo(sCliente);
 			Sql("update taller.cliente set sucursal = :p1 where clienteid = :p0", sCliente, sSucursal);
-			Sql("insert into taller.clientetelefonos (clienteid, telefono, tipo) values (:p0, '2222-3333', 'CASA')", sCliente);
+			Sql("insert into taller.clientetelefonos (clienteid, telefono, tipo) values (:p0, '(504)2222-3333', 'CASA')", sCliente);
 			Sql(@"insert into telemercadeo.scripts (tabkey, tipo_colatrabajo, url_script) select k, t, 'about:blank'
 				from unnest(array['Datos Cliente', 'Concertar Cita']) k, generate_series(1, 3) t
 				where not exists (select 1 from telemercadeo.scripts s where s.tabkey = k and s.tipo_colatrabajo = t)");
@@ -156,9 +156,9 @@ namespace TeleMarketing.Tests
 			});
 			Assert.Contains("La fecha de la cita debe ser mayor o igual que la fecha actual!", vistas);
 			Assert.Contains("Cita posteada satisfactoriamente!!", vistas);
-			Assert.Equal(1L, Cuenta("from telemercadeo.citas where colatrabajoid = :p0::int and vendedorid = :p1 and fecha = current_date and observaciones = 'cambio de aceite' and orden_trabajo is null", iCola.ToString(), sVendedor));
+			Assert.Equal(1L, Cuenta("from telemercadeo.citas where colatrabajoid = :p0::int and vendedorid = :p1 and fecha = current_date and observaciones = 'cambio de aceite' and telefono = '(504)2222-3333' and orden_trabajo is null", iCola.ToString(), sVendedor));
 			Assert.Equal(1L, Cuenta("from telemercadeo.eco where colatrabajoid = :p0::int and respuesta", iCola.ToString()));
-			Assert.Equal(1L, Cuenta("from telemercadeo.ecoxtel where colatrabajoid = :p0::int and grupo = 1 and respuesta = 1 and telefono = '2222-3333'", iCola.ToString()));
+			Assert.Equal(1L, Cuenta("from telemercadeo.ecoxtel where colatrabajoid = :p0::int and grupo = 1 and respuesta = 1 and telefono = '(504)2222-3333'", iCola.ToString()));
 			Assert.Equal(1L, Cuenta("from telemercadeo.colatrabajo where colatrabajoid = :p0::int and cttrabajada", iCola.ToString()));
 		}
 	

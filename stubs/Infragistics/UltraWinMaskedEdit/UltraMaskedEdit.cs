@@ -24,6 +24,8 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 			{
 				if (Mask == "") return base.Text;
 				MaskedTextProvider p = MaskedTextProvider;
+				// While Mono's MaskedTextBox redraws, it reads back the shown text: hand that on, or a full value never shows.
+				if (base.Text != p.ToString()) return base.Text;
 				int ultima = p.LastAssignedPosition;
 				if (ultima < 0) return "";
 				int fin = ultima + 1;
