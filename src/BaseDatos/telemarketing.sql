@@ -267,12 +267,12 @@ RETURNS int LANGUAGE sql AS $$
 $$;
 
 -- Queue entry assigned by the work queue manager (8 arguments; it saves every assigned vehicle, loaded ones included):
--- a vehicle keeps one assigned entry per date, branch, type and follow-up flag, under the agent saved last.
+-- a vehicle keeps one assigned entry per date, branch, type and follow-up flag, under the agent saved last (a worked one keeps its agent).
 CREATE FUNCTION telemercadeo.sp_insert_colatrabajo(p_vendedorid text, p_clienteid text, p_sucursal text, p_hora time, p_fecha date,
 	p_vehiculoid int, p_tipocola int, p_llamadaseguimiento boolean)
 RETURNS int LANGUAGE sql AS $$
 	WITH asignada AS (
-		UPDATE telemercadeo.colatrabajo SET vendedorid = p_vendedorid
+		UPDATE telemercadeo.colatrabajo SET vendedorid = CASE WHEN cttrabajada THEN vendedorid ELSE p_vendedorid END
 		WHERE vehiculoid = p_vehiculoid AND fecha = p_fecha AND sucursal = p_sucursal AND tipocola = coalesce(p_tipocola, 1)
 			AND es_llamada_seguimiento = coalesce(p_llamadaseguimiento, false) AND ct_asignada
 		RETURNING colatrabajoid)
