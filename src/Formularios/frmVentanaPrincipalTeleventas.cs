@@ -316,9 +316,7 @@ namespace TeleMarketing.Formularios
                 {
                     string sClienteID = grdClientesAsignados.ActiveRow.Cells["clienteid"].Value.ToString();
                     string sSucursalActiva = grdClientesAsignados.ActiveRow.Cells["sucursal"].Value.ToString();
-                    // A vehicle row has no queue columns: its queue is the one of its customer row.
-                var filaCola = grdClientesAsignados.ActiveRow.Band.Index == 0 ? grdClientesAsignados.ActiveRow : grdClientesAsignados.ActiveRow.ParentRow;
-                var nColaTrabajoId = Convert.ToInt32(filaCola.Cells["colatrabajoid"].Value);
+                    var nColaTrabajoId = Convert.ToInt32(grdClientesAsignados.ActiveRow.Cells["colatrabajoid"].Value);
 
 
                     // The first entry closes whatever status the combo shows, so the combo must
