@@ -102,6 +102,7 @@ namespace TeleMarketing.Clases
 			{
 				bRecuperado = false;
 			}
+			psReader.Close();
 		}
 		
 		
@@ -134,10 +135,10 @@ namespace TeleMarketing.Clases
 
                     psCommand.Parameters.Add("apuntes", PgSqlType.VarChar).Value = Apuntes;
 
-					// Null, empty and DBNull are passed through as they are.
+					// Null, empty and DBNull are all sent as NULL.
 					if(tsHoraSugerida==null || tsHoraSugerida.ToString()=="" || tsHoraSugerida==System.DBNull.Value)
 					{
-						psCommand.Parameters.Add("hora",PgSqlType.Time).Value = tsHoraSugerida;
+						psCommand.Parameters.Add("hora",PgSqlType.Time).Value = System.DBNull.Value;
 					}
 					else
 					{

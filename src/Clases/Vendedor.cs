@@ -53,6 +53,7 @@ namespace TeleMarketing.Clases
 			{
 				bRecuperado=false;
 			}
+			psReader.Close();
 		}
 		
 		public void AgregarRegistro()

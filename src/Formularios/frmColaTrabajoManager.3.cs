@@ -80,7 +80,7 @@ namespace TeleMarketing.Formularios
                         cLimpio = false;
                         break;
                     }
-                    else if (grdDetalleClientesTelevendedores.Rows[n].Cells["clienteid"].Value == System.DBNull.Value || grdDetalleClientesTelevendedores.Rows[n].Cells["colatrabajoid"].Value == null)
+                    else if (grdDetalleClientesTelevendedores.Rows[n].Cells["clienteid"].Value == System.DBNull.Value || grdDetalleClientesTelevendedores.Rows[n].Cells["clienteid"].Value == null)
                     {
                         //no se puede mover de posición, solo borrar
                         grdDetalleClientesTelevendedores.Rows[n].Delete(false);
@@ -104,7 +104,7 @@ namespace TeleMarketing.Formularios
             }
             catch (Exception Ex)
             {
-
+                MessageBox.Show("Ocurrio un error al cargar la cola de trabajo asignada.\n" + Ex.Message, "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             // Off until the loop below gets a loaded row through without an exception, so it stays
@@ -121,7 +121,7 @@ namespace TeleMarketing.Formularios
 
                 for (int n = 0; n < grdDetalleClientesTelevendedores.Rows.Count; n++)
                 {
-                    if (grdDetalleClientesTelevendedores.Rows[n].Cells["clienteid"].Value == System.DBNull.Value || grdDetalleClientesTelevendedores.Rows[n].Cells["colatrabajoid"].Value == null)
+                    if (grdDetalleClientesTelevendedores.Rows[n].Cells["clienteid"].Value == System.DBNull.Value || grdDetalleClientesTelevendedores.Rows[n].Cells["clienteid"].Value == null)
                     {
                         //no se puede mover de posición, solo borrar
                         grdDetalleClientesTelevendedores.Rows[n].Delete(false);
@@ -154,6 +154,7 @@ namespace TeleMarketing.Formularios
                 }
                 catch (Exception Ex)
                 {
+                    MessageBox.Show("Ocurrio un error al cargar la cola de trabajo asignada.\n" + Ex.Message, "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
 

@@ -162,11 +162,12 @@ namespace TeleMarketing.Formularios
             sqlGeneracionCola.Parameters.Add("tipo_filtro", PgSqlType.Integer).Value = opcionesFiltro.Value;
 
             // This check runs after the earlier parameters are added but before any query runs.
-            // Returning here leaves the date combo read-only and the previous data in place,
+            // Returning here unlocks the date combo again and leaves the previous data in place,
             // because nothing has been cleared yet.
             if (opcionesFiltro.Value == null && utTab.ActiveTab.Index == 0)
             {
                 MessageBox.Show("Seleccione una opcion de filtro!", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.cmbFechaColaTrabajo.ReadOnly = false;
                 opcionesFiltro.Focus();
                 return;
             }
@@ -265,14 +266,13 @@ namespace TeleMarketing.Formularios
         }
 
         /// <summary>
-        /// FindBycodigovendedor returns null when the code has no matching agent row, and then
-        /// reading .color throws. Only active telemarketing agents are loaded, so this happens when
-        /// a client is assigned to an agent outside that set. The lookup key is trimmed by btrim in
-        /// the query, so the key passed in has to match that trimmed form.
+        /// Only active telemarketing agents are loaded, so a client assigned to an agent outside
+        /// that set has no agent row: it gets "", an empty colour. The lookup key is trimmed by
+        /// btrim in the query, so the key passed in has to match that trimmed form.
         /// </summary>
         private string GetVendedorColor(string pVendedorid)
         {
-          return  dsMarketing_1.Televendedores.FindBycodigovendedor(pVendedorid).color;
+          return  dsMarketing_1.Televendedores.FindBycodigovendedor(pVendedorid)?.color ?? "";
           
         }
         
@@ -314,51 +314,55 @@ namespace TeleMarketing.Formularios
             sqlConsultaClientesVehiculos.Parameters.Add("tipocola", PgSqlType.Integer).Value = utTab.ActiveTab.Index + 1;
             
             PgSqlDataReader drClientesVehiculos = sqlConsultaClientesVehiculos.ExecuteReader();
-
-            // Only the first returned row is used. No row means the vehicle is skipped without any
-            // notice.
-            if (drClientesVehiculos.Read())
+            try
             {
-                bool bExiste = false;
-                // This linear scan stops a vehicle from being added twice when the generator
-                // returns it in more than one row. Its cost grows with the square of the vehicle
-                // count.
-                foreach (dsMarketing_.vehiculosRow filaVehiculo in dsMarketing_1.vehiculos.Rows)
+                // Only the first returned row is used. No row means the vehicle is skipped without any
+                // notice.
+                if (drClientesVehiculos.Read())
                 {
-                    if (filaVehiculo.vehiculoid == drClientesVehiculos.GetInt32(1))
+                    bool bExiste = false;
+                    // This linear scan stops a vehicle from being added twice when the generator
+                    // returns it in more than one row. Its cost grows with the square of the vehicle
+                    // count.
+                    foreach (dsMarketing_.vehiculosRow filaVehiculo in dsMarketing_1.vehiculos.Rows)
                     {
-                        bExiste = true;
+                        if (filaVehiculo.vehiculoid == drClientesVehiculos.GetInt32(1))
+                        {
+                            bExiste = true;
+                        }
+                    }
+
+                    if (!bExiste)
+                    {
+                        dsMarketing_.vehiculosRow filaCV = (dsMarketing_.vehiculosRow)dsMarketing_1.vehiculos.NewvehiculosRow();
+                        filaCV.clienteid = drClientesVehiculos.GetString(0);
+                        filaCV.vehiculoid = drClientesVehiculos.GetInt32(1);
+                        filaCV.especificacionid = drClientesVehiculos.GetInt32(2);
+                        filaCV.especificaciones = drClientesVehiculos.GetString(3);
+                        // The Get* calls throw on database NULLs, so every selected column must come
+                        // back non-null for the row to be added. The exception reaches the
+                        // per-customer catch in cmdCargarDatos_Click.
+                        filaCV.fechaultimoservicio = drClientesVehiculos.GetDateTime(4);
+                        filaCV.fechaproximoservicion = drClientesVehiculos.GetDateTime(5);
+                        filaCV.odometro = drClientesVehiculos.GetInt32(6);
+                        filaCV.color = drClientesVehiculos.GetString(7);
+                        filaCV.placa = drClientesVehiculos.GetString(8);
+                        filaCV.tipoodometro = drClientesVehiculos.GetString(9);
+                        filaCV.odometroactualproyectado = drClientesVehiculos.GetInt32(10);
+                        filaCV.diferenciaodometrorecorrido = drClientesVehiculos.GetInt32(11);
+                        filaCV.promedioodometrodiario = drClientesVehiculos.GetInt32(12);
+                        filaCV.fechaultimomantenimiento = drClientesVehiculos.GetDateTime(13);
+                        filaCV.encola = drClientesVehiculos.GetBoolean(14);
+                        filaCV.tipocola = iTipo;
+                        filaCV.es_llamada_seguimiento = LlamadaSeguimiento;
+                        dsMarketing_1.vehiculos.AddvehiculosRow(filaCV);
                     }
                 }
-
-                if (!bExiste)
-                {
-                    dsMarketing_.vehiculosRow filaCV = (dsMarketing_.vehiculosRow)dsMarketing_1.vehiculos.NewvehiculosRow();
-                    filaCV.clienteid = drClientesVehiculos.GetString(0);
-                    filaCV.vehiculoid = drClientesVehiculos.GetInt32(1);
-                    filaCV.especificacionid = drClientesVehiculos.GetInt32(2);
-                    filaCV.especificaciones = drClientesVehiculos.GetString(3);
-                    // The Get* calls throw on database NULLs, so every selected column must come
-                    // back non-null for the row to be added. The exception reaches the
-                    // per-customer catch in cmdCargarDatos_Click.
-                    filaCV.fechaultimoservicio = drClientesVehiculos.GetDateTime(4);
-                    filaCV.fechaproximoservicion = drClientesVehiculos.GetDateTime(5);
-                    filaCV.odometro = drClientesVehiculos.GetInt32(6);
-                    filaCV.color = drClientesVehiculos.GetString(7);
-                    filaCV.placa = drClientesVehiculos.GetString(8);
-                    filaCV.tipoodometro = drClientesVehiculos.GetString(9);
-                    filaCV.odometroactualproyectado = drClientesVehiculos.GetInt32(10);
-                    filaCV.diferenciaodometrorecorrido = drClientesVehiculos.GetInt32(11);
-                    filaCV.promedioodometrodiario = drClientesVehiculos.GetInt32(12);
-                    filaCV.fechaultimomantenimiento = drClientesVehiculos.GetDateTime(13);
-                    filaCV.encola = drClientesVehiculos.GetBoolean(14);
-                    filaCV.tipocola = iTipo;
-                    filaCV.es_llamada_seguimiento = LlamadaSeguimiento;
-                    dsMarketing_1.vehiculos.AddvehiculosRow(filaCV);
-                }
             }
-            
-            drClientesVehiculos.Close();
+            finally
+            {
+                drClientesVehiculos.Close();
+            }
         }
 
         /// <summary>
@@ -445,53 +449,58 @@ namespace TeleMarketing.Formularios
                 psConnection);
             sqlConsultaClientesVehiculosCola.Parameters.Add("vehiculoid", PgSqlType.Integer).Value = vehiculoid;
             PgSqlDataReader drClientesVehiculosCola = sqlConsultaClientesVehiculosCola.ExecuteReader();
-
-            if (drClientesVehiculosCola.Read())
+            try
             {
+                if (drClientesVehiculosCola.Read())
+                {
                 
-                bool bExiste = false;
-                foreach (dsMarketing_.vehiculos1Row filaVehiculo1 in dsMarketing_1.vehiculos1.Rows)
-                {
-                    if (filaVehiculo1.vehiculoid == drClientesVehiculosCola.GetInt32(1))
+                    bool bExiste = false;
+                    foreach (dsMarketing_.vehiculos1Row filaVehiculo1 in dsMarketing_1.vehiculos1.Rows)
                     {
-                        bExiste = true;
-                    }
-                }
-
-                if (!bExiste)
-                {
-                    dsMarketing_.vehiculos1Row filaCV = (dsMarketing_.vehiculos1Row)dsMarketing_1.vehiculos1.NewRow();
-                    filaCV.clienteid = drClientesVehiculosCola.GetString(0);
-                    filaCV.vehiculoid = drClientesVehiculosCola.GetInt32(1);
-                    filaCV.especificaciones = drClientesVehiculosCola.GetString(3);
-                    filaCV.color = drClientesVehiculosCola.GetString(7);
-                    filaCV.placa = drClientesVehiculosCola.GetString(8);
-
-                    // The queue type and follow-up flag are copied from the generator row. When
-                    // several rows match, the last one wins. When none match, these fields stay at
-                    // their defaults.
-                    foreach (DataRow dsFilaDataPrincipal in dtDataPrincipalQueryGeneradorColaTrabajo.Rows)
-                    {
-                        if (Convert.ToInt32(dsFilaDataPrincipal["vehiculoid"]) == vehiculoid)
+                        if (filaVehiculo1.vehiculoid == drClientesVehiculosCola.GetInt32(1))
                         {
-                            filaCV.tipocola = Convert.ToInt32(dsFilaDataPrincipal["tipo"]);
-                            filaCV.es_seguimiento = Convert.ToBoolean(dsFilaDataPrincipal["es_llamada_seguimiento"]);
+                            bExiste = true;
                         }
                     }
 
-                    // Any failure on add is swallowed, such as a constraint violation, so the
-                    // vehicle just doesn't show.
-                    try
+                    if (!bExiste)
                     {
-                        dsMarketing_1.vehiculos1.Addvehiculos1Row(filaCV);
-                    }
-                    catch (Exception)
-                    {
+                        dsMarketing_.vehiculos1Row filaCV = (dsMarketing_.vehiculos1Row)dsMarketing_1.vehiculos1.NewRow();
+                        filaCV.clienteid = drClientesVehiculosCola.GetString(0);
+                        filaCV.vehiculoid = drClientesVehiculosCola.GetInt32(1);
+                        filaCV.especificaciones = drClientesVehiculosCola.GetString(3);
+                        filaCV.color = drClientesVehiculosCola.GetString(7);
+                        filaCV.placa = drClientesVehiculosCola.GetString(8);
 
+                        // The queue type and follow-up flag are copied from the generator row. When
+                        // several rows match, the last one wins. When none match, these fields stay at
+                        // their defaults.
+                        foreach (DataRow dsFilaDataPrincipal in dtDataPrincipalQueryGeneradorColaTrabajo.Rows)
+                        {
+                            if (Convert.ToInt32(dsFilaDataPrincipal["vehiculoid"]) == vehiculoid)
+                            {
+                                filaCV.tipocola = Convert.ToInt32(dsFilaDataPrincipal["tipo"]);
+                                filaCV.es_seguimiento = Convert.ToBoolean(dsFilaDataPrincipal["es_llamada_seguimiento"]);
+                            }
+                        }
+
+                        // A failure on add, such as a constraint violation, is shown, and the
+                        // vehicle doesn't show.
+                        try
+                        {
+                            dsMarketing_1.vehiculos1.Addvehiculos1Row(filaCV);
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("Ocurrio un error al cargar la cola de trabajo asignada.\n" + ex.Message, "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                     }
                 }
             }
-            drClientesVehiculosCola.Close();
+            finally
+            {
+                drClientesVehiculosCola.Close();
+            }
         }
 
         

@@ -220,16 +220,22 @@ namespace TeleMarketing.Formularios
             // fetched again the next time a customer row is expanded.
             dsMarketing1.Clear();
             PgSqlDataReader rLectura = cmdClientesTelemarketing.ExecuteReader();
-            while (rLectura.Read())
+            try
             {
-                // Arguments follow the clientes column order. The literals false and true fill
-                // seleccionar and acepto_servicio_televentas, which the query does not return.
-                dsMarketing1.clientes.AddclientesRow(rLectura.GetString(0), rLectura.GetString(1), rLectura.GetString(2),
-                                                     rLectura.GetString(3), rLectura.GetBoolean(4), rLectura.GetInt32(5),
-                                                     rLectura.GetTimeSpan(6), rLectura.GetBoolean(7), rLectura.GetInt32(8),
-                                                     rLectura.GetString(9), rLectura.GetBoolean(10),false, true, rLectura.GetString(11));
+                while (rLectura.Read())
+                {
+                    // Arguments follow the clientes column order. The literals false and true fill
+                    // seleccionar and acepto_servicio_televentas, which the query does not return.
+                    dsMarketing1.clientes.AddclientesRow(rLectura.GetString(0), rLectura.GetString(1), rLectura.GetString(2),
+                                                         rLectura.GetString(3), rLectura.GetBoolean(4), rLectura.GetInt32(5),
+                                                         rLectura.GetTimeSpan(6), rLectura.GetBoolean(7), rLectura.GetInt32(8),
+                                                         rLectura.GetString(9), rLectura.GetBoolean(10),false, true, rLectura.GetString(11));
+                }
             }
-            rLectura.Close();
+            finally
+            {
+                rLectura.Close();
+            }
         }
 
         /// <summary>
@@ -259,41 +265,47 @@ namespace TeleMarketing.Formularios
                     psConnection);
             cmdVehiculosClientesTelemarketing.Parameters.Add("vehiculoid", PgSqlType.Integer).Value = vehiculoid;
             PgSqlDataReader rLectura2 = cmdVehiculosClientesTelemarketing.ExecuteReader();
-            // Only the first row returned is used.
-            if (rLectura2.Read())
+            try
             {
-                bool vehiculoexiste = false;
-                // A vehicle already in the table is skipped, so expanding the same customer again
-                // adds no duplicate row.
-                foreach (dsMarketing.vehiculosRow vehiculosRow in dsMarketing1.vehiculos.Rows)
+                // Only the first row returned is used.
+                if (rLectura2.Read())
                 {
-                    if (vehiculosRow.vehiculoid == rLectura2.GetInt32(1))
+                    bool vehiculoexiste = false;
+                    // A vehicle already in the table is skipped, so expanding the same customer again
+                    // adds no duplicate row.
+                    foreach (dsMarketing.vehiculosRow vehiculosRow in dsMarketing1.vehiculos.Rows)
                     {
-                        vehiculoexiste = true;
+                        if (vehiculosRow.vehiculoid == rLectura2.GetInt32(1))
+                        {
+                            vehiculoexiste = true;
+                        }
+                    }
+                    if (!vehiculoexiste)
+                    {
+                        dsMarketing.vehiculosRow vehiculosRow = dsMarketing1.vehiculos.NewvehiculosRow();
+                        vehiculosRow.clienteid = rLectura2.GetString(0);
+                        vehiculosRow.vehiculoid = rLectura2.GetInt32(1);
+                        vehiculosRow.especificacionid = rLectura2.GetInt32(2);
+                        vehiculosRow.especificaciones = rLectura2.GetString(3);
+                        vehiculosRow.fechaultimoservicio = rLectura2.GetDateTime(4);
+                        vehiculosRow.fechaproximoservicio = rLectura2.GetDateTime(5);
+                        vehiculosRow.odometro = rLectura2.GetInt32(6);
+                        vehiculosRow.color = rLectura2.GetString(7);
+                        vehiculosRow.placa = rLectura2.GetString(8);
+                        vehiculosRow.tipoodometro = rLectura2.GetString(9);
+                        vehiculosRow.odometroactualproyectado = rLectura2.GetInt32(10);
+                        vehiculosRow.diferenciaodometrorecorrido = rLectura2.GetInt32(11);
+                        vehiculosRow.promedioodometrodiario = rLectura2.GetInt32(12);
+                        vehiculosRow.fechaultimomantenimiento = rLectura2.GetDateTime(13);
+                        vehiculosRow.encola = rLectura2.GetBoolean(14);
+                        dsMarketing1.vehiculos.AddvehiculosRow(vehiculosRow);
                     }
                 }
-                if (!vehiculoexiste)
-                {
-                    dsMarketing.vehiculosRow vehiculosRow = dsMarketing1.vehiculos.NewvehiculosRow();
-                    vehiculosRow.clienteid = rLectura2.GetString(0);
-                    vehiculosRow.vehiculoid = rLectura2.GetInt32(1);
-                    vehiculosRow.especificacionid = rLectura2.GetInt32(2);
-                    vehiculosRow.especificaciones = rLectura2.GetString(3);
-                    vehiculosRow.fechaultimoservicio = rLectura2.GetDateTime(4);
-                    vehiculosRow.fechaproximoservicio = rLectura2.GetDateTime(5);
-                    vehiculosRow.odometro = rLectura2.GetInt32(6);
-                    vehiculosRow.color = rLectura2.GetString(7);
-                    vehiculosRow.placa = rLectura2.GetString(8);
-                    vehiculosRow.tipoodometro = rLectura2.GetString(9);
-                    vehiculosRow.odometroactualproyectado = rLectura2.GetInt32(10);
-                    vehiculosRow.diferenciaodometrorecorrido = rLectura2.GetInt32(11);
-                    vehiculosRow.promedioodometrodiario = rLectura2.GetInt32(12);
-                    vehiculosRow.fechaultimomantenimiento = rLectura2.GetDateTime(13);
-                    vehiculosRow.encola = rLectura2.GetBoolean(14);
-                    dsMarketing1.vehiculos.AddvehiculosRow(vehiculosRow);
-                }
             }
-            rLectura2.Close();
+            finally
+            {
+                rLectura2.Close();
+            }
         }
 
         /// <summary>

@@ -90,19 +90,30 @@ namespace TeleMarketing.Tests
 			Sql("update taller.cliente set acepto_servicio_televentas = false where clienteid = :p0", Cliente(4));
 			Sql("update taller.cliente set sucursal = null where clienteid = :p0", Cliente(5));
 			EnCola(sA, c3, dDestino, 1);
+			// asignado a un agente que ya no esta activo: no esta en la lista de agentes
+			string sInactivo = Agente("Khaki"), c4 = Cliente(1);
+			Sql("update public.vendedores set activo = false where codigovendedor = :p0", sInactivo);
+			EnCola(sInactivo, c4, dDestino, 1);
 			Assert.Empty(Abrir());
 			Assert.Empty(Clic("cmdCargarDatos"));
 
 			UltraGrid general = Grid("grdListaGeneralColaTrabajo");
-			Assert.Equal(new[] { c1, c2, c3 }.OrderBy(s => s), general.Rows.Select(f => f.Cells["clienteid"].Value.ToString()).OrderBy(s => s));
-			Assert.Equal(new[] { 1, 2, 1 }, new[] { c1, c2, c3 }.Select(c => Fila(general, c).ChildBands[0].Rows.Count));
+			Assert.Equal(new[] { c1, c2, c3, c4 }.OrderBy(s => s), general.Rows.Select(f => f.Cells["clienteid"].Value.ToString()).OrderBy(s => s));
+			Assert.Equal(new[] { 1, 2, 1, 1 }, new[] { c1, c2, c3, c4 }.Select(c => Fila(general, c).ChildBands[0].Rows.Count));
+			Assert.Equal(Activation.NoEdit, Fila(general, c4).Activation);
 			Assert.Equal(Color.LightBlue.ToArgb(), Fila(Grid("grdTelevendedores"), sA).Appearance.BackColor.ToArgb());
 			Assert.Equal(Activation.NoEdit, Fila(general, c3).Activation);
 			Assert.Equal(Color.LightBlue.ToArgb(), Fila(general, c3).Appearance.BackColor.ToArgb());
 			Assert.Equal(Activation.AllowEdit, Fila(general, c1).Activation);
-			UltraGridRow asignada = Grid("grdDetalleClientesTelevendedores").Rows.Single();
+			Assert.Equal(2, Grid("grdDetalleClientesTelevendedores").Rows.Count);
+			UltraGridRow asignada = Fila(Grid("grdDetalleClientesTelevendedores"), c3);
 			Assert.Equal(new object[] { c3, sA }, new[] { asignada.Cells["clienteid"].Value, asignada.Cells["codigovendedor"].Value });
 			Assert.Single(asignada.ChildBands[0].Rows);
+
+			// una asignacion que no se puede leer se avisa
+			Sql("alter function telemercadeo.sp_mostrar_colatrabajo_asignada_televendedores rename to sp_mostrar_asignada_renombrada");
+			try { Assert.Contains("Ocurrio un error al cargar", Clic("cmdRecargarListaAsignada").Single()); }
+			finally { Sql("alter function telemercadeo.sp_mostrar_asignada_renombrada rename to sp_mostrar_colatrabajo_asignada_televendedores"); }
 		}
 
 		/// <summary>Cuota = clientes / agentes redondeado hacia arriba: 7 clientes y 3 agentes dan 3, 3 y 1; los bloqueados no se marcan</summary>
@@ -265,6 +276,11 @@ namespace TeleMarketing.Tests
 			Assert.Equal(new[] { new[] { true, true }, new[] { false, true }, new[] { true, false } }, habilitados);
 
 			tab.SelectedTab = tab.Tabs[0];
+			// sin opcion de filtro no se carga, y la fecha sigue libre
+			opciones.Value = null;
+			Assert.Contains("Seleccione una opcion de filtro", Clic("cmdCargarDatos").Single());
+			Assert.True(fecha.Enabled);
+			opciones.Value = 1;
 			fecha.Value = dLunes;
 			Clic("cmdCargarDatos");
 			Assert.Equal(1, Grid("grdListaGeneralColaTrabajo").Rows.Count);
