@@ -144,9 +144,9 @@ namespace TeleMarketing.Formularios
                     // there is changed.
                     if (indice >= 0)
                     {
-                        // An assigned customer is locked in the general queue and shown in its
-                        // agent's colour.
-                        grdListaGeneralColaTrabajo.Rows[indice].Activation = Activation.Disabled;
+                        // An assigned customer is locked (NoEdit, which the select-all and assign
+                        // loops skip) in the general queue and shown in its agent's colour.
+                        grdListaGeneralColaTrabajo.Rows[indice].Activation = Activation.NoEdit;
                         grdListaGeneralColaTrabajo.Rows[indice].Appearance.BackColor = Color.FromName(GetVendedorColor(ClienteRow.codigovendedor));
                     }
                     CargarVehiculos1Clientes(ClienteRow.vehiculoid);

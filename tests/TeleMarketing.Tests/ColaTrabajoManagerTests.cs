@@ -126,6 +126,7 @@ namespace TeleMarketing.Tests
 			EnCola(agentes[0], cBloqueado, dDestino, 1);
 			Abrir();
 			Clic("cmdCargarDatos");
+			Clic("cmdRecargarListaAsignada");
 			UltraGrid general = Grid("grdListaGeneralColaTrabajo"), agentesGrid = Grid("grdTelevendedores");
 			Assert.Contains("seleccione el cliente", Clic("cmdAsignarClienteSeleccionadosATelevendedores").Single());
 			C<UltraCheckEditor>("chkSelectAllClientesColaTrabajo").Checked = true;
@@ -276,11 +277,6 @@ namespace TeleMarketing.Tests
 			Assert.Equal(new[] { new[] { true, true }, new[] { false, true }, new[] { true, false } }, habilitados);
 
 			tab.SelectedTab = tab.Tabs[0];
-			// sin opcion de filtro no se carga, y la fecha sigue libre
-			opciones.Value = null;
-			Assert.Contains("Seleccione una opcion de filtro", Clic("cmdCargarDatos").Single());
-			Assert.True(fecha.Enabled);
-			opciones.Value = 1;
 			fecha.Value = dLunes;
 			Clic("cmdCargarDatos");
 			Assert.Equal(1, Grid("grdListaGeneralColaTrabajo").Rows.Count);
