@@ -410,7 +410,7 @@ namespace TeleMarketing.Formularios
             //Para configurar script por tipo de Cola
             ncmdScriptsCargar.Parameters.Add("tipocola", PgSqlType.Int).Value = iTipoCola;
             ncmdScriptsCargar.Parameters.Add("key", PgSqlType.VarChar).Value = e.Tab.Key.ToString();
-            sDireccionPagina = ncmdScriptsCargar.ExecuteScalar().ToString();
+            sDireccionPagina = Convert.ToString(ncmdScriptsCargar.ExecuteScalar());
 
 
 

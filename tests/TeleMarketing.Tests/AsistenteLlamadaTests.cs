@@ -126,6 +126,22 @@ namespace TeleMarketing.Tests
 				Sql("select url_script from telemercadeo.scripts where tabkey = :p0 and tipo_colatrabajo = 1", t)), direcciones);
 		}
 
+		/// <summary>Trabajo 7: sin script para la pestaña y el tipo de cola, el cambio de pestaña deja la direccion vacia</summary>
+		[Fact]
+		public void PestanaSinScript()
+		{
+			Sql("update telemercadeo.colatrabajo set tipocola = 4 where colatrabajoid = :p0::int", iCola.ToString());
+			Sql("delete from telemercadeo.scripts where tipo_colatrabajo = 4");
+			object[] visto = null;
+			Llamar(a =>
+			{
+				Marcar(a, 0, 1, DialogBoxes.Concertar_Cita);
+				Pulsar(a, "cmdSiguiente");
+				visto = new object[] { Campo<Infragistics.Win.UltraWinTabControl.UltraTabControl>(a, "uTab").SelectedTab.Index, Campo<Control>(a, "txtDireccion").Text };
+			});
+			Assert.Equal(new object[] { 1, "" }, visto);
+		}
+
 		/// <summary>Trabajo 8: "Marcar" abre el cuestionario con quien se llama; Cancelar desmarca; Aceptar guarda grupo y respuesta
 		/// en la fila; "llamar a otro numero" (grupo 2) abre el alta de telefono</summary>
 		[Fact]
