@@ -308,17 +308,17 @@ FROM telemercadeo.sp_consulta_clientes_contactos_taller(:clienteid)", this.psCon
 				numero = numero + 1;
 				cita = apunte;
 				// Description is the '%'-joined record built in LlenarCitasEnElControl: 0 citaid,
-				// 1 clienteid, 2 vehiculoid, 6 client name, 7 vehicle, 9 phone. A '%' inside any
-				// field shifts every later index and puts the wrong value in these cells, or
-				// throws if fewer than ten parts come back.
+				// 1 clienteid, 2 vehiculoid, 6 client name, 7 vehicle, 9 phone. The ids are read
+				// from the start, the vehicle and phone from the end and the name from Subject,
+				// so a '%' in the observations or the name shifts none of them.
 				string[] Datos = cita.Description.Split('%');
 
 				UltraGridRow fila = this.grdDetalleCitas.DisplayLayout.Bands[0].AddNew();
 				fila.Cells["numero"].Value = numero;
 				fila.Cells["numero"].Appearance.BackColor = cita.Appearance.BackColor;
-				fila.Cells["cliente"].Value = Datos[6];
-				fila.Cells["vehiculo"].Value = Datos[7];
-				fila.Cells["telefono"].Value = Datos[9];
+				fila.Cells["cliente"].Value = cita.Subject;
+				fila.Cells["vehiculo"].Value = Datos[Datos.Length - 3];
+				fila.Cells["telefono"].Value = Datos[Datos.Length - 1];
 				fila.Cells["clienteid"].Value = Datos[1];
 				fila.Cells["vehiculoid"].Value = Datos[2];
 				fila.Cells["citaid"].Value = Datos[0];
