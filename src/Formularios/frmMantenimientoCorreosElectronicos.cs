@@ -312,7 +312,7 @@ namespace TeleMarketing.Formularios
 		private void ModificarCorreo()
 		{
 			// The row is found by client and previous address. An unmatched pair updates nothing
-			// and raises no error.
+			// and raises an error, so the dialog stays open and does not return OK.
 			PgSqlCommand cmdSql = new PgSqlCommand("update taller.clientecorreoelectronico set correoelectronico = :newcorreo, tipo = :tipo where clienteid = :clienteid and correoelectronico = :oldcorreo",this.psConnection);
 
 			cmdSql.Parameters.Add("clienteid",PgSqlType.VarChar).Value = sClienteid;
@@ -320,7 +320,8 @@ namespace TeleMarketing.Formularios
 			cmdSql.Parameters.Add("oldcorreo",PgSqlType.VarChar).Value = sCorreoAntiguo;
 			cmdSql.Parameters.Add("tipo",PgSqlType.VarChar).Value = cmbTipoCorreoElectronico.Value;
 
-			cmdSql.ExecuteNonQuery();			
+			if (cmdSql.ExecuteNonQuery() == 0)
+				throw new System.Exception("No se encontro el correo electronico a modificar!!");
 		}
 
 		private void GuardarCorreo()
