@@ -10,7 +10,7 @@ namespace TeleMarketing.Clases
 	{
 		/// <summary>
 		/// Stays 0 until RecuperarRegistro finds a row, and then every nonzero count in
-		/// DeterminaColorDia falls through to White.
+		/// DeterminaColorDia is shown as a full day.
 		/// </summary>
 		private PgSqlConnection psConnection;
 		private int  iCantidadBahias;
@@ -54,7 +54,7 @@ namespace TeleMarketing.Clases
 		{
 
 			// Thresholds use integer division by three. For example, with 10 bays, 10/3 = 3, so
-			// 1–3 is green, 4–6 yellow, 7–9 red, 10 blue, and more than 10 white.
+			// 1–3 is green, 4–6 yellow, 7–9 red, and 10 or more blue.
 			if(CantidadCitas==0)
 			{
 				return Color.White;
@@ -81,9 +81,8 @@ namespace TeleMarketing.Clases
 			}
 			else
 			{
-				// Same colour as an empty day, so an overbooked day looks like one with no
-				// appointments.
-				return Color.White;
+				// More appointments than bays: shown as a full day, not as an empty one.
+				return Color.FromArgb(128,128,255);
 			}
 		}
 

@@ -6,7 +6,7 @@ namespace TeleMarketing.Tests
 {
 	public class BahiasTests : PruebaBD
 	{
-		/// <summary>Con 10 bahias: 0 blanco, 1-3 verde, 4-6 amarillo, 7-9 rojo, 10 azul, mas de 10 blanco</summary>
+		/// <summary>Con 10 bahias: 0 blanco, 1-3 verde, 4-6 amarillo, 7-9 rojo, 10 o mas azul</summary>
 		[Fact]
 		public void ColorDeCadaFranja()
 		{
@@ -18,7 +18,7 @@ namespace TeleMarketing.Tests
 			Assert.Equal(10, bahias.CANTIDADBAHIAS);
 
 			Color verde = Color.FromArgb(192, 255, 192), amarillo = Color.FromArgb(255, 255, 192), rojo = Color.FromArgb(255, 192, 192);
-			Color[] aEsperados = { Color.White, verde, verde, verde, amarillo, amarillo, amarillo, rojo, rojo, rojo, Color.FromArgb(128, 128, 255), Color.White };
+			Color[] aEsperados = { Color.White, verde, verde, verde, amarillo, amarillo, amarillo, rojo, rojo, rojo, Color.FromArgb(128, 128, 255), Color.FromArgb(128, 128, 255) };
 			for (int i = 0; i < aEsperados.Length; i++)
 				Assert.Equal(aEsperados[i], bahias.DeterminaColorDia(i));
 		}
