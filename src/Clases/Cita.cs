@@ -118,40 +118,46 @@ namespace TeleMarketing.Clases
 				psConnection);
 			psCommand.Parameters.Add("citaid", PgSqlType.Integer ).Value = pIdCita;
 			PgSqlDataReader psReader = psCommand.ExecuteReader();
-			// With no row, only bRecuperado changes and the other fields keep their previous
-			// values.
-			if(psReader.Read())
+			try
 			{
-				iCitaId = psReader.GetInt32(0);
-				sClienteID = psReader.GetString(1);
-				iVehiculoID = psReader.GetInt32(2);
-				sVendedorID = psReader.GetString(3);
-				sObservaciones = psReader.GetString(4);
-				dFechaCita = psReader.GetDateTime(5);
-				sNombreCliente = psReader.GetString(6);
-				sDescripcionVehiculo =psReader.GetString(7);
-				sSucursal = psReader.GetString(8);
-				sTelefono = psReader.GetString(9);  
-				iColaTrabajoID = psReader.GetInt32(10);
-				sCodigoVendedorAsignado = psReader.GetString(11);
-				// orden_trabajo can be null, and a null is stored as 0 so callers can test for
-				// greater than zero.
-				object pValor = psReader.GetValue(12);
-				if(!System.Convert.IsDBNull(pValor))
+				// With no row, only bRecuperado changes and the other fields keep their previous
+				// values.
+				if(psReader.Read())
 				{
-					iOrdenTrabajoID = System.Convert.ToInt32(pValor);
+					iCitaId = psReader.GetInt32(0);
+					sClienteID = psReader.GetString(1);
+					iVehiculoID = psReader.GetInt32(2);
+					sVendedorID = psReader.GetString(3);
+					sObservaciones = psReader.GetString(4);
+					dFechaCita = psReader.GetDateTime(5);
+					sNombreCliente = psReader.GetString(6);
+					sDescripcionVehiculo =psReader.GetString(7);
+					sSucursal = psReader.GetString(8);
+					sTelefono = psReader.GetString(9);  
+					iColaTrabajoID = psReader.GetInt32(10);
+					sCodigoVendedorAsignado = psReader.GetString(11);
+					// orden_trabajo can be null, and a null is stored as 0 so callers can test for
+					// greater than zero.
+					object pValor = psReader.GetValue(12);
+					if(!System.Convert.IsDBNull(pValor))
+					{
+						iOrdenTrabajoID = System.Convert.ToInt32(pValor);
+					}
+					else
+					{
+						iOrdenTrabajoID = 0 ;
+					}
+					bRecuperado = true;
 				}
 				else
 				{
-					iOrdenTrabajoID = 0 ;
+					bRecuperado = false;
 				}
-				bRecuperado = true;
 			}
-			else
+			finally
 			{
-				bRecuperado = false;
+				psReader.Close();
 			}
-			psReader.Close();
 			
 		}
 		

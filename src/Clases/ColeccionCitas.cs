@@ -34,18 +34,24 @@ namespace TeleMarketing.Clases
 			psCommand.Parameters.Add("fecha",PgSqlType.Date).Value = pFecha;
 			psCommand.Parameters.Add("sucursal",PgSqlType.VarChar).Value = pSucursal;
 			PgSqlDataReader psReader = psCommand.ExecuteReader();
-			// A new list is built on every call, so earlier results are dropped, and a date with
-			// no appointments yields an empty list.
-			alColeccionCitas = new ArrayList();
-			while(psReader.Read())
+			try
 			{
-				Cita cita = new Cita(psConnection);
-				// Each id costs one more query through Cita.RecuperarCita. The list keeps
-				// ascending citaid order.
-				cita.RecuperarCita(psReader.GetInt32(0));				
-				alColeccionCitas.Add(cita);
+				// A new list is built on every call, so earlier results are dropped, and a date with
+				// no appointments yields an empty list.
+				alColeccionCitas = new ArrayList();
+				while(psReader.Read())
+				{
+					Cita cita = new Cita(psConnection);
+					// Each id costs one more query through Cita.RecuperarCita. The list keeps
+					// ascending citaid order.
+					cita.RecuperarCita(psReader.GetInt32(0));				
+					alColeccionCitas.Add(cita);
+				}
 			}
-			psReader.Close();
+			finally
+			{
+				psReader.Close();
+			}
 
 		}
 
