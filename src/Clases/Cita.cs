@@ -233,10 +233,12 @@ namespace TeleMarketing.Clases
 		/// </summary>
 		public void Limpiar()
 		{
-			// Sucursal, work queue, work order and assigned seller are not reset here, so their
-			// values carry into the next operation.
+			// Sucursal, work queue and assigned seller are not reset here, so their values carry
+			// into the next operation; the work order is reset, so a new appointment gets none
+			// unless OrdenTrabajoID is set after CrearNuevaCita.
 			asAccionSql= Enumeraciones.AccionSql.NADA;
 			iCitaId = 0;
+			iOrdenTrabajoID = 0;
 			sClienteID = "";   
 			iVehiculoID = 0;
 			sVendedorID = "";  
