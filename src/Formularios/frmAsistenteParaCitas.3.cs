@@ -549,22 +549,25 @@ FROM telemercadeo.sp_consulta_clientes_contactos_taller(:clienteid)", this.psCon
 									dRespuestaDialogBoxX != TeleMarketing.Clases.Enumeraciones.DialogBoxes.Concertar_Cita_por_Reclamo_Llamada_Seguimiento)))
 								{
 									//transaccion elaborada.
+									PgSqlTransaction ptTRansaction = psConnection.BeginTransaction();
 									try
 									{
 										InsertarEco(true);
 										GuardarEcoxTel();
 
 										// The objection header depends on the active vehicle row;
-										// with no active row this throws, and the catch shows the
-										// error after the echo rows have already been inserted.
+										// with no active row this throws, and the catch rolls back
+										// the echo rows inserted before it.
 										GuardarObjecionEncabezado(this.iColaTrabajoID, Convert.ToInt32(this.dRespuestaDialogBoxX),
 										Convert.ToInt32(this.grdVehiculos.ActiveRow.Cells["vehiculoid"].Value));
+										ptTRansaction.Commit();
 										MessageBox.Show("Objecion guardada satisfactoriamente!!");
 										this.Close();
 										return;
 									}
 									catch (Exception loError)
 									{
+										ptTRansaction.Rollback();
 										MessageBox.Show("No se pudo guarda la objecion \n" + loError.Message + "\n" + loError.Source + "\n" + loError.StackTrace);
 										return;
 									}
