@@ -275,12 +275,14 @@ namespace TeleMarketing.Formularios
                                     Convert.ToDateTime(cmbFechaCita.Value), this.txtObservaciones.Text, this.cmbSucursal.Value.ToString());
 
                     PgSqlTransaction ptTRansaction = psConnection.BeginTransaction();
+                    bool bGuardada = false;
 
                     try
                     {
 
                         clsNuevaCita.SalvarDatos();
                         ptTRansaction.Commit();
+                        bGuardada = true;
                         MessageBox.Show("Cita modificada satisfactoriamente!!", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                         LlenarCitasEnElControl(cMes.FirstVisibleDay.Date,
@@ -290,8 +292,10 @@ namespace TeleMarketing.Formularios
                     }
                     catch (Exception eRae)
                     {
-                        ptTRansaction.Rollback();
-                        MessageBox.Show("Error al modificar la cita " + eRae.Message + eRae.Source + eRae.StackTrace);
+                        // After the commit the change is saved and only the calendar refresh failed.
+                        if (!bGuardada)
+                            ptTRansaction.Rollback();
+                        MessageBox.Show((bGuardada ? "Cita modificada, pero no se pudo recargar el calendario " : "Error al modificar la cita ") + eRae.Message + eRae.Source + eRae.StackTrace);
                         return;
                     }
                 }
@@ -315,12 +319,14 @@ namespace TeleMarketing.Formularios
                     clsNuevaCita.BorrarCita(Convert.ToInt32(txtCitaID.Value));
 
                     PgSqlTransaction ptTRansaction = psConnection.BeginTransaction();
+                    bool bGuardada = false;
 
                     try
                     {
 
                         clsNuevaCita.SalvarDatos();
                         ptTRansaction.Commit();
+                        bGuardada = true;
                         MessageBox.Show("Cita eliminada satisfactoriamente!!", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                         LlenarCitasEnElControl(cMes.FirstVisibleDay.Date,
@@ -330,8 +336,10 @@ namespace TeleMarketing.Formularios
                     }
                     catch (Exception eRae)
                     {
-                        ptTRansaction.Rollback();
-                        MessageBox.Show("Error al eliminar la cita " + eRae.Message + eRae.Source + eRae.StackTrace);
+                        // After the commit the change is saved and only the calendar refresh failed.
+                        if (!bGuardada)
+                            ptTRansaction.Rollback();
+                        MessageBox.Show((bGuardada ? "Cita eliminada, pero no se pudo recargar el calendario " : "Error al eliminar la cita ") + eRae.Message + eRae.Source + eRae.StackTrace);
                         return;
                     }
                 }
