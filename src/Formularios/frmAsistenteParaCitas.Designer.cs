@@ -509,7 +509,7 @@ namespace TeleMarketing.Formularios
                 {
                     e.Cell.Value = false;
                 }
-
+                frmCuestionarioTemp.Dispose();
 
             }
         }
