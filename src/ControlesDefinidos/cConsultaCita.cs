@@ -518,9 +518,9 @@ namespace TeleMarketing.ControlesDefinidos
 					pgtr.Rollback();
 					MessageBox.Show("Error al modificar el codigo de vendedor de la cita, No se efectuo ninguna modificación.\n" + ex.Message);
 
-					grdCitas.EventManager.SetEnabled(GridEventIds.BeforeAnyCellUpdate, false);
+					grdCitas.EventManager.SetEnabled(GridEventIds.AfterCellUpdate, false);
 					e.Cell.Value = System.DBNull.Value;
-					grdCitas.EventManager.SetEnabled(GridEventIds.BeforeAnyCellUpdate, true);
+					grdCitas.EventManager.SetEnabled(GridEventIds.AfterCellUpdate, true);
 					
 				}
 			}
