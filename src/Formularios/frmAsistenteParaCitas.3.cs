@@ -308,17 +308,17 @@ FROM telemercadeo.sp_consulta_clientes_contactos_taller(:clienteid)", this.psCon
 				numero = numero + 1;
 				cita = apunte;
 				// Description is the '%'-joined record built in LlenarCitasEnElControl: 0 citaid,
-				// 1 clienteid, 2 vehiculoid, 6 client name, 7 vehicle, 9 phone. A '%' inside any
-				// field shifts every later index and puts the wrong value in these cells, or
-				// throws if fewer than ten parts come back.
+				// 1 clienteid, 2 vehiculoid, 6 client name, 7 vehicle, 9 phone. The ids are read
+				// from the start, the vehicle and phone from the end and the name from Subject,
+				// so a '%' in the observations or the name shifts none of them.
 				string[] Datos = cita.Description.Split('%');
 
 				UltraGridRow fila = this.grdDetalleCitas.DisplayLayout.Bands[0].AddNew();
 				fila.Cells["numero"].Value = numero;
 				fila.Cells["numero"].Appearance.BackColor = cita.Appearance.BackColor;
-				fila.Cells["cliente"].Value = Datos[6];
-				fila.Cells["vehiculo"].Value = Datos[7];
-				fila.Cells["telefono"].Value = Datos[9];
+				fila.Cells["cliente"].Value = cita.Subject;
+				fila.Cells["vehiculo"].Value = Datos[Datos.Length - 3];
+				fila.Cells["telefono"].Value = Datos[Datos.Length - 1];
 				fila.Cells["clienteid"].Value = Datos[1];
 				fila.Cells["vehiculoid"].Value = Datos[2];
 				fila.Cells["citaid"].Value = Datos[0];
@@ -549,22 +549,25 @@ FROM telemercadeo.sp_consulta_clientes_contactos_taller(:clienteid)", this.psCon
 									dRespuestaDialogBoxX != TeleMarketing.Clases.Enumeraciones.DialogBoxes.Concertar_Cita_por_Reclamo_Llamada_Seguimiento)))
 								{
 									//transaccion elaborada.
+									PgSqlTransaction ptTRansaction = psConnection.BeginTransaction();
 									try
 									{
 										InsertarEco(true);
 										GuardarEcoxTel();
 
 										// The objection header depends on the active vehicle row;
-										// with no active row this throws, and the catch shows the
-										// error after the echo rows have already been inserted.
+										// with no active row this throws, and the catch rolls back
+										// the echo rows inserted before it.
 										GuardarObjecionEncabezado(this.iColaTrabajoID, Convert.ToInt32(this.dRespuestaDialogBoxX),
 										Convert.ToInt32(this.grdVehiculos.ActiveRow.Cells["vehiculoid"].Value));
+										ptTRansaction.Commit();
 										MessageBox.Show("Objecion guardada satisfactoriamente!!");
 										this.Close();
 										return;
 									}
 									catch (Exception loError)
 									{
+										ptTRansaction.Rollback();
 										MessageBox.Show("No se pudo guarda la objecion \n" + loError.Message + "\n" + loError.Source + "\n" + loError.StackTrace);
 										return;
 									}
