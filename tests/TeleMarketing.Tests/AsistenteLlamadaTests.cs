@@ -101,7 +101,7 @@ namespace TeleMarketing.Tests
 		object Cola(string columna) => Sql("select " + columna + " from telemercadeo.colatrabajo where colatrabajoid = :p0::int", iCola.ToString());
 		long Cuenta(string tabla) => Convert.ToInt64(Sql("select count(*) from telemercadeo." + tabla + " where colatrabajoid = :p0::int", iCola.ToString()));
 
-		/// <summary>Trabajo 7: telefonos (el equivocado pintado), correos, contactos, vehiculo y sucursal del cliente; al cambiar de
+		/// <summary>Telefonos (el equivocado pintado), correos, contactos, vehiculo y sucursal del cliente; al cambiar de
 		/// pestaña el navegador va al script de esa pestaña y tipo de cola</summary>
 		[Fact]
 		public void AbreSobreElCliente()
@@ -126,7 +126,7 @@ namespace TeleMarketing.Tests
 				Sql("select url_script from telemercadeo.scripts where tabkey = :p0 and tipo_colatrabajo = 1", t)), direcciones);
 		}
 
-		/// <summary>Trabajo 7: sin script para la pestaña y el tipo de cola, el cambio de pestaña deja la direccion vacia</summary>
+		/// <summary>Sin script para la pestaña y el tipo de cola, el cambio de pestaña deja la direccion vacia</summary>
 		[Fact]
 		public void PestanaSinScript()
 		{
@@ -142,7 +142,7 @@ namespace TeleMarketing.Tests
 			Assert.Equal(new object[] { 1, "" }, visto);
 		}
 
-		/// <summary>Trabajo 8: "Marcar" abre el cuestionario con quien se llama; Cancelar desmarca; Aceptar guarda grupo y respuesta
+		/// <summary>"Marcar" abre el cuestionario con quien se llama; Cancelar desmarca; Aceptar guarda grupo y respuesta
 		/// en la fila; "llamar a otro numero" (grupo 2) abre el alta de telefono</summary>
 		[Fact]
 		public void MarcarAbreElCuestionario()
@@ -160,7 +160,7 @@ namespace TeleMarketing.Tests
 			Assert.Equal(new[] { "Cuestionario de la llamada", "Cuestionario de la llamada", "Cuestionario de la llamada", "Mantenimiento de Telefonos de Cliente" }, vistas.Skip(1));
 		}
 
-		/// <summary>Trabajo 9: sin contacto, Siguiente exige llamar todos los telefonos; despues cierra la cola (eco, ecoxtel por
+		/// <summary>Sin contacto, Siguiente exige llamar todos los telefonos; despues cierra la cola (eco, ecoxtel por
 		/// telefono, cttrabajada; el numero equivocado queda marcado)</summary>
 		[Fact]
 		public void SinContactoCierraLaCola()
@@ -182,7 +182,7 @@ namespace TeleMarketing.Tests
 					Sql("select numero_equivocado from taller.clientetelefonos where clienteid = :p0 and telefono = '2222-1111'", sCliente) });
 		}
 
-		/// <summary>Trabajo 9: cuando un tercero pidio llamar a otra hora, la cola se posterga (frmPostegarColaTrabajo); si se
+		/// <summary>Cuando un tercero pidio llamar a otra hora, la cola se posterga (frmPostegarColaTrabajo); si se
 		/// cancela el postergar no se guarda nada y el asistente sigue abierto</summary>
 		[Theory]
 		[InlineData(DialogResult.OK)]
@@ -204,7 +204,7 @@ namespace TeleMarketing.Tests
 				Convert.ToInt64(Sql("select count(*) from telemercadeo.colatrabajo where clienteid = :p0 and fecha = current_date + 3 and not cttrabajada", sCliente)) });
 		}
 
-		/// <summary>Trabajo 10: con contacto, Siguiente segun la respuesta: postergar posterga, una objecion se guarda, otra respuesta
+		/// <summary>Con contacto, Siguiente segun la respuesta: postergar posterga, una objecion se guarda, otra respuesta
 		/// cierra la cola, concertar cita pasa al calendario; las respuestas de cierre y las de seguimiento (grupo 4) siguen solas</summary>
 		[Theory]
 		[InlineData(1, DialogBoxes.Postergar_Cola_de_Trabajo_Cliente_Sin_Tiempo, true, "posterga")]
@@ -232,7 +232,7 @@ namespace TeleMarketing.Tests
 					Convert.ToInt64(Sql("select count(*) from telemercadeo.colatrabajo where clienteid = :p0 and fecha = current_date + 3", sCliente)) });
 		}
 
-		/// <summary>Trabajo 17: alta y cambio de telefono y de correo (numero, direccion o tipo vacios rechazados), las listas se
+		/// <summary>Alta y cambio de telefono y de correo (numero, direccion o tipo vacios rechazados), las listas se
 		/// recargan conservando lo marcado; "Resetear" recarga los telefonos sin marcar</summary>
 		[Fact]
 		public void MantieneTelefonosYCorreos()
@@ -274,7 +274,7 @@ namespace TeleMarketing.Tests
 			Assert.Equal("OFICINA", Sql("select tipo from taller.clientetelefonos where clienteid = :p0 and telefono = '(504)3333-5555'", sCliente));
 		}
 
-		/// <summary>Trabajo 18: "Actualizar" guarda si el cliente acepta el servicio</summary>
+		/// <summary>"Actualizar" guarda si el cliente acepta el servicio</summary>
 		[Fact]
 		public void ActualizaAceptaServicio()
 		{

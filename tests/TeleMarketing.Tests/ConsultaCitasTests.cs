@@ -9,7 +9,7 @@ using Xunit;
 
 namespace TeleMarketing.Tests
 {
-	/// <summary>Jobs 25-31: the appointment consultation as `citas` / `citas login` start it.</summary>
+	/// <summary>The appointment consultation as `citas` / `citas login` start it.</summary>
 	public class ConsultaCitasTests : PruebaBD, IDisposable
 	{
 		private string sSucursal = Nuevo(), sVendedor = Nuevo(), sOtro = Nuevo(), sCliente = Nuevo();
@@ -69,7 +69,7 @@ namespace TeleMarketing.Tests
 		public new void Dispose() { frmHost?.Close(); base.Dispose(); }
 
 		[Fact]
-		public void Job25_LoginRefusaYAceptaSoloLaClaveCorrecta()
+		public void LoginRefusaYAceptaSoloLaClaveCorrecta()
 		{
 			int iMia = Cita(sVendedor);
 			Cita(sOtro);
@@ -95,7 +95,7 @@ namespace TeleMarketing.Tests
 		}
 
 		[Fact]
-		public void Job26_ListaLasCitasAbiertasDeLaSucursalEnElRango()
+		public void ListaLasCitasAbiertasDeLaSucursalEnElRango()
 		{
 			int iHoy = Cita(sVendedor), iSinVendedor = Cita(null), iManana = Cita(sOtro, 1), iCerrada = Cita(sOtro);
 			Sql("update telemercadeo.citas set cerrada = true where citaid = cast(:p0 as int)", iCerrada.ToString());
@@ -109,7 +109,7 @@ namespace TeleMarketing.Tests
 		}
 
 		[Fact]
-		public void Job27_AsignarVendedorLoGuardaYUnFalloLimpiaLaCelda()
+		public void AsignarVendedorLoGuardaYUnFalloLimpiaLaCelda()
 		{
 			int iCita = Cita(null), iBorrada = Cita(null);
 			Abrir("citas");
@@ -125,7 +125,7 @@ namespace TeleMarketing.Tests
 		}
 
 		[Fact]
-		public void Job28_GeneraOrdenYHojaDeInspeccion()
+		public void GeneraOrdenYHojaDeInspeccion()
 		{
 			int iCita = Cita(sVendedor);
 			Abrir("citas");
@@ -147,7 +147,7 @@ namespace TeleMarketing.Tests
 		}
 
 		[Fact]
-		public void Job28_RehusaSinVendedorOConOrden()
+		public void RehusaSinVendedorOConOrden()
 		{
 			int iSinVendedor = Cita(null), iConOrden = Cita(sVendedor);
 			Abrir("citas");
@@ -158,7 +158,7 @@ namespace TeleMarketing.Tests
 		}
 
 		[Fact]
-		public void Job29_AsignaUnConoLibreYRegistraElVeco()
+		public void AsignaUnConoLibreYRegistraElVeco()
 		{
 			int iOT = Orden("CITA"), iCita = Cita(sVendedor, 0, iOT.ToString());
 			Sql("insert into taller.conos (cono, sucursal) values ('C1', :p0), ('C2', :p0), ('C3', :p0)", sSucursal);
@@ -186,7 +186,7 @@ namespace TeleMarketing.Tests
 		}
 
 		[Fact]
-		public void Job29_RehusaSiLaOrdenYaTieneCono()
+		public void RehusaSiLaOrdenYaTieneCono()
 		{
 			int iOT = Orden("CITA"), iCita = Cita(sVendedor, 0, iOT.ToString());
 			Abrir("citas");
@@ -196,7 +196,7 @@ namespace TeleMarketing.Tests
 		}
 
 		[Fact]
-		public void Job30_VerOrdenYHojaDeInspeccionDeLaFilaActiva()
+		public void VerOrdenYHojaDeInspeccionDeLaFilaActiva()
 		{
 			int iOT = Orden("CITA"), iCita = Cita(sVendedor, 0, iOT.ToString()), iSinOrden = Cita(null);
 			Sql("insert into taller.hojainspeccion (ordentrabajoid, citaid, vehiculoid, kilometraje, observaciones) values (cast(:p0 as int), cast(:p1 as int), cast(:p2 as int), 1234, 'rayon puerta')",
@@ -219,7 +219,7 @@ namespace TeleMarketing.Tests
 		}
 
 		[Fact]
-		public void Job31_EjecutaLaAccionSobreLasCitasMarcadas()
+		public void EjecutaLaAccionSobreLasCitasMarcadas()
 		{
 			int iCancelar = Cita(sVendedor), iReprogramar = Cita(null), iQueda = Cita(null);
 			Abrir("citas");

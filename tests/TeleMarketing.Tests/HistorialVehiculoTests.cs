@@ -11,7 +11,7 @@ using Xunit;
 
 namespace TeleMarketing.Tests
 {
-	/// <summary>Job 19: el historial del vehiculo al activarse el asistente de citas</summary>
+	/// <summary>El historial del vehiculo al activarse el asistente de citas</summary>
 	public class HistorialVehiculoTests : PruebaBD
 	{
 		private string sCliente = Nuevo();
