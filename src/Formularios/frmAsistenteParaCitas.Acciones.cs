@@ -40,7 +40,7 @@ namespace TeleMarketing.Formularios
       private void cmdResetearTelefonos_Click(object sender, System.EventArgs e)
       {
          this.dtTelefonos.Clear();
-         this.CargarTelefonosClientes(((Infragistics.Win.UltraWinEditors.TextEditorControlBase)this.txtCodigoCliente).Text.Trim());
+         this.CargarTelefonosClientes(this.txtCodigoCliente.Text.Trim());
          this.dRespuestaDialogBoxX = TeleMarketing.Clases.Enumeraciones.DialogBoxes.CancelarAccion;
       }
 
@@ -56,7 +56,7 @@ namespace TeleMarketing.Formularios
          DateTime fechaInicio;
          DateTime fechaFin;
 
-         fechaInicio = ((Infragistics.Win.UltraWinSchedule.UltraMonthViewSingleBase)this.cMes).FirstVisibleDay.Date;
+         fechaInicio = this.cMes.FirstVisibleDay.Date;
          // The range spans every visible week from the first visible day, e.g. 6 visible weeks
          // give an end date 42 days later.
          fechaFin = fechaInicio.AddDays((cMes.VisibleWeeks * 7));
@@ -89,7 +89,7 @@ namespace TeleMarketing.Formularios
                // The checkbox state is sent as a boolean through a VarChar parameter, so the
                // column receives the provider's text form of true or false.
                cmdActualizar.Parameters.Add("acepta", PgSqlType.VarChar).Value = this.chkClienteAceptaServicio.Checked;
-               cmdActualizar.Parameters.Add("clienteid", PgSqlType.VarChar).Value = ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)this.txtCodigoCliente).Value;
+               cmdActualizar.Parameters.Add("clienteid", PgSqlType.VarChar).Value = this.txtCodigoCliente.Value;
                cmdActualizar.ExecuteNonQuery();
                MessageBox.Show("Se ha actualizado el registro del cliente...", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
