@@ -532,7 +532,7 @@ FROM telemercadeo.sp_consulta_clientes_contactos_taller(:clienteid)", this.psCon
 							default:
 								// Zero means no objection has been picked yet, so the wizard
 								// neither saves nor moves on.
-								if (dRespuestaDialogBoxX == 0)
+								if (dRespuestaDialogBoxX == DialogBoxes.CancelarAccion)
 								{
 									return;
 								}
@@ -650,7 +650,7 @@ FROM telemercadeo.sp_consulta_clientes_contactos_taller(:clienteid)", this.psCon
 		{
 			foreach (UltraGridRow row in this.grdTelefonos.Rows)
 			{
-				if (Convert.ToInt32(row.Cells["grupo"].Value) == 2 && Convert.ToInt32(row.Cells["respuesta"].Value) == 16)
+				if (Convert.ToInt32(row.Cells["grupo"].Value) == 2 && Convert.ToInt32(row.Cells["respuesta"].Value) == (int)DialogBoxes.Llamar_en_Otro_Horario)
 				{
 					return true;
 				}

@@ -225,7 +225,7 @@ namespace TeleMarketing.Formularios
 
             // Only queue type 2 shows the second tab and loads the client's earlier closed
             // appointments; bEsLlamadaSeguimiento plays no part in this choice.
-            if (pTipoCola == 2)
+            if (pTipoCola == (int)ColaTrabajo.EnumadoresColaTrabajo.TipoColaTrabajo.ColaTrabajoLlamadasPendientesDiaAnterior)
             {
                 this.ultraTabControl2.Tabs[0].Visible = false;
                 this.ultraTabControl2.Tabs[1].Visible = true;
