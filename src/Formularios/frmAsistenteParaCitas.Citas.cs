@@ -96,11 +96,11 @@ namespace TeleMarketing.Formularios
             }
 
 
-            string sTmpTelefono = this.grdCorreosElectronicos.ActiveRow.Cells["correoelectronico"].Value.ToString();
+            string sTmpCorreo = this.grdCorreosElectronicos.ActiveRow.Cells["correoelectronico"].Value.ToString();
             string sTmpTipo = this.grdCorreosElectronicos.ActiveRow.Cells["tipo"].Value.ToString();
 
             frmMantenimientoCorreosElectronicos frmnew = new
-                frmMantenimientoCorreosElectronicos(psConnection, txtCodigoCliente.Text.Trim(), sTmpTelefono, sTmpTipo, 2);
+                frmMantenimientoCorreosElectronicos(psConnection, txtCodigoCliente.Text.Trim(), sTmpCorreo, sTmpTipo, 2);
 
             if (frmnew.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
             {

@@ -103,21 +103,21 @@ from telemercadeo.sp_consulta_clientes_telefonos (:clienteid)",
 		/// </summary>
 		private void VerificarEcoTel(System.Collections.ArrayList filasviejas)
 		{
-			foreach (Object[] xy in filasviejas)
+			foreach (Object[] filaVieja in filasviejas)
 			{
 				char[] separadores = {
 										 '(', ')', '-', ' ', '_'
 									 };
 				foreach (UltraGridRow row in grdTelefonos.Rows)
 				{
-					string ar1 = LimpiarCadena(separadores, xy[0].ToString());
-					if (LimpiarCadena(separadores, row.Cells["telefono"].Value.ToString()) == ar1)
+					string telefonoViejo = LimpiarCadena(separadores, filaVieja[0].ToString());
+					if (LimpiarCadena(separadores, row.Cells["telefono"].Value.ToString()) == telefonoViejo)
 					{
-						if (Convert.ToBoolean(xy[1]) == true)
+						if (Convert.ToBoolean(filaVieja[1]) == true)
 						{
 							row.Cells["llamar"].Value = true;
-							row.Cells["grupo"].Value = xy[2];
-							row.Cells["respuesta"].Value = xy[3];
+							row.Cells["grupo"].Value = filaVieja[2];
+							row.Cells["respuesta"].Value = filaVieja[3];
 							row.Activation = Activation.Disabled;
 						}
 						// Stops at the first match, so when the same number appears twice only the
@@ -135,7 +135,7 @@ from telemercadeo.sp_consulta_clientes_telefonos (:clienteid)",
 		private string LimpiarCadena(char[] caracteresnovalidos, string sTelefono)
 		{
 			char[] telefono = sTelefono.ToCharArray();
-			string telefonooriginal = "";
+			string telefonolimpio = "";
 			foreach (char caracter in telefono)
 			{
 				bool encontro = false;
@@ -149,10 +149,10 @@ from telemercadeo.sp_consulta_clientes_telefonos (:clienteid)",
 				}
 				if (encontro == false)
 				{
-					telefonooriginal += caracter.ToString();
+					telefonolimpio += caracter.ToString();
 				}
 			}
-			return telefonooriginal;
+			return telefonolimpio;
 		}
 
 		private void CargarVehiculosClientes(int pVehiculoID)
