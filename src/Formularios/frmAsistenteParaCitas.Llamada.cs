@@ -60,8 +60,7 @@ namespace TeleMarketing.Formularios
 			{
 				if (Convert.ToBoolean(Fila["llamar"]))
 				{
-					object[] array = new object[4]; array[0] = Fila["telefono"]; array[1] = Fila["llamar"]; array[2] = Fila["grupo"]; array[3] = Fila["respuesta"];
-					filasLlamadas.Add(array);
+					filasLlamadas.Add(new object[] { Fila["telefono"], Fila["llamar"], Fila["grupo"], Fila["respuesta"] });
 				}
 			}
 
