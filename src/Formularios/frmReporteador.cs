@@ -31,7 +31,7 @@ namespace Telemarketing.Formularios
 			//
 			InitializeComponent();
 			viewer1.Document=reporte.Document;
-            ((System.Drawing.Printing.PrintDocument)reporte.Document.Printer).PrinterSettings.PrinterName = NombreImpresora;
+            reporte.Document.Printer.PrinterSettings.PrinterName = NombreImpresora;
         }
 		public frmReporteador(SectionReport report)
 		{
@@ -68,30 +68,30 @@ namespace Telemarketing.Formularios
             // 
             // viewer1
             // 
-            ((System.Windows.Forms.Control)(this.viewer1)).BackColor = System.Drawing.SystemColors.Control;
+            this.viewer1.BackColor = System.Drawing.SystemColors.Control;
             this.viewer1.CurrentPage = 0;
-            ((System.Windows.Forms.Control)(this.viewer1)).Dock = System.Windows.Forms.DockStyle.Fill;
-            ((System.Windows.Forms.Control)(this.viewer1)).Location = new System.Drawing.Point(0, 0);
-            ((System.Windows.Forms.Control)(this.viewer1)).Name = "viewer1";
+            this.viewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.viewer1.Location = new System.Drawing.Point(0, 0);
+            this.viewer1.Name = "viewer1";
             this.viewer1.PreviewPages = 0;
-            ((GrapeCity.ActiveReports.Viewer.Win.SidebarPanel)(this.viewer1.Sidebar.ParametersPanel)).ContextMenu = null;
-            ((GrapeCity.ActiveReports.Viewer.Win.SidebarPanel)(this.viewer1.Sidebar.ParametersPanel)).Width = 200;
-            ((GrapeCity.ActiveReports.Viewer.Win.SidebarPanel)(this.viewer1.Sidebar.SearchPanel)).ContextMenu = null;
-            ((GrapeCity.ActiveReports.Viewer.Win.SidebarPanel)(this.viewer1.Sidebar.SearchPanel)).Width = 200;
-            ((GrapeCity.ActiveReports.Viewer.Win.SidebarPanel)(this.viewer1.Sidebar.ThumbnailsPanel)).ContextMenu = null;
-            ((GrapeCity.ActiveReports.Viewer.Win.SidebarPanel)(this.viewer1.Sidebar.ThumbnailsPanel)).Width = 200;
-            ((GrapeCity.ActiveReports.Viewer.Win.SidebarPanel)(this.viewer1.Sidebar.TocPanel)).ContextMenu = null;
-            ((GrapeCity.ActiveReports.Viewer.Win.SidebarPanel)(this.viewer1.Sidebar.TocPanel)).Text = "Table Of Contents";
-            ((GrapeCity.ActiveReports.Viewer.Win.SidebarPanel)(this.viewer1.Sidebar.TocPanel)).Width = 200;
+            this.viewer1.Sidebar.ParametersPanel.ContextMenu = null;
+            this.viewer1.Sidebar.ParametersPanel.Width = 200;
+            this.viewer1.Sidebar.SearchPanel.ContextMenu = null;
+            this.viewer1.Sidebar.SearchPanel.Width = 200;
+            this.viewer1.Sidebar.ThumbnailsPanel.ContextMenu = null;
+            this.viewer1.Sidebar.ThumbnailsPanel.Width = 200;
+            this.viewer1.Sidebar.TocPanel.ContextMenu = null;
+            this.viewer1.Sidebar.TocPanel.Text = "Table Of Contents";
+            this.viewer1.Sidebar.TocPanel.Width = 200;
             this.viewer1.Sidebar.Width = 200;
-            ((System.Windows.Forms.Control)(this.viewer1)).Size = new System.Drawing.Size(872, 469);
-            ((System.Windows.Forms.Control)(this.viewer1)).TabIndex = 0;
+            this.viewer1.Size = new System.Drawing.Size(872, 469);
+            this.viewer1.TabIndex = 0;
             // 
             // frmReporteador
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 14);
             this.ClientSize = new System.Drawing.Size(872, 469);
-            this.Controls.Add((System.Windows.Forms.Control)(this.viewer1));
+            this.Controls.Add(this.viewer1);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.KeyPreview = true;
             this.Name = "frmReporteador";
