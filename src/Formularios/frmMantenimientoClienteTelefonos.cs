@@ -56,13 +56,13 @@ namespace TeleMarketing.Formularios
 				cmdGuardar.Text = "Modificar";
 			}
 
-			CargarTelefonos();
-			// This is set only after the list is loaded, because CargarTelefonos clears the items
+			CargarTiposTelefono();
+			// This is set only after the list is loaded, because CargarTiposTelefono clears the items
 			// and the value has to match one of the loaded entries.
 			cmbTipoTelefono.Value = pTipoTelefono;
 		}
 
-		private void CargarTelefonos()
+		private void CargarTiposTelefono()
 		{
 			// Each type becomes one item whose stored value and display text are the same string.
 			// That string is what gets saved as tipo.
