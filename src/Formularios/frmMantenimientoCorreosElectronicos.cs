@@ -52,7 +52,7 @@ namespace TeleMarketing.Formularios
 
 			// The type list must be filled before the incoming type is assigned, so that the value
 			// can match an item.
-			CargarTelefonos();
+			CargarTiposCorreo();
 
 			cmbTipoCorreoElectronico.Value = pTipoCorreo;
 
@@ -224,21 +224,21 @@ namespace TeleMarketing.Formularios
 		/// <summary>
 		/// Fills the type list from taller.tipocorreo. DISTINCT lists each type once.
 		/// </summary>
-		private void CargarTelefonos()
+		private void CargarTiposCorreo()
 		{
 			PgSqlCommand cmdSqlCommand = new PgSqlCommand("SELECT distinct tipo FROM taller.tipocorreo;",this.psConnection);
-			PgSqlDataReader TmpData;
+			PgSqlDataReader drTipos;
 
-			TmpData = cmdSqlCommand.ExecuteReader();
+			drTipos = cmdSqlCommand.ExecuteReader();
 			cmbTipoCorreoElectronico.Items.Clear();
-			while (TmpData.Read()) 
+			while (drTipos.Read()) 
 			{
 				// The type text is both value and display text, so the selected Value is what gets
 				// written to the tipo column.
-				cmbTipoCorreoElectronico.Items.Add(TmpData.GetValue(0),TmpData.GetValue(0).ToString());
+				cmbTipoCorreoElectronico.Items.Add(drTipos.GetValue(0),drTipos.GetValue(0).ToString());
 			}
 			// The reader is closed so the same connection can run the save command later.
-			TmpData.Close();
+			drTipos.Close();
 		}
 
 		private void frmMantenimientoClienteTelefonos_Activated(object sender, System.EventArgs e)
