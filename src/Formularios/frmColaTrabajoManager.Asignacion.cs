@@ -368,7 +368,7 @@ namespace TeleMarketing.Formularios {
                     psCommandInsertarDetalleColaTrabajo.Parameters.Add("clienteid", PgSqlType.VarChar).Value = drVehiculos.clienteid;
                     psCommandInsertarDetalleColaTrabajo.Parameters.Add("sucursal", PgSqlType.VarChar).Value = sSucursal;
                     // No call time is set; only the date is given.
-                    psCommandInsertarDetalleColaTrabajo.Parameters.Add("hora", PgSqlType.Time).Value = (object)DBNull.Value;
+                    psCommandInsertarDetalleColaTrabajo.Parameters.Add("hora", PgSqlType.Time).Value = DBNull.Value;
                     psCommandInsertarDetalleColaTrabajo.Parameters.Add("fecha", PgSqlType.Date).Value = cmbFechaTransferirColaTrabajoActual.Value;
                     psCommandInsertarDetalleColaTrabajo.Parameters.Add("vehiculoid", PgSqlType.Int).Value = drVehiculos.vehiculoid;
 

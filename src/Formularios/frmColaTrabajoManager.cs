@@ -334,7 +334,7 @@ namespace TeleMarketing.Formularios
 
                     if (!bExiste)
                     {
-                        dsMarketing_.vehiculosRow filaCV = (dsMarketing_.vehiculosRow)dsMarketing_1.vehiculos.NewvehiculosRow();
+                        dsMarketing_.vehiculosRow filaCV = dsMarketing_1.vehiculos.NewvehiculosRow();
                         filaCV.clienteid = drClientesVehiculos.GetString(0);
                         filaCV.vehiculoid = drClientesVehiculos.GetInt32(1);
                         filaCV.especificacionid = drClientesVehiculos.GetInt32(2);
