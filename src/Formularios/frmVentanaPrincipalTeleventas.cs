@@ -125,7 +125,7 @@ namespace TeleMarketing.Formularios
         {
             // Status 1 (Disponible) is set without writing a start entry, yet the first status
             // change writes an end entry for it.
-            cmbEstadoActual.Value = 1;
+            cmbEstadoActual.Value = (int)EnumeradoresLog.LogEventos.Disponible;
             cmdRecargarDatos_Click(sender, e);
         }
 
@@ -360,7 +360,7 @@ namespace TeleMarketing.Formularios
                     {
                         MessageBox.Show("No se pudo escribir en el log...Inicio Esfuerzo de Contacto", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }else
-                        cmbEstadoActual.Value = 2;
+                        cmbEstadoActual.Value = (int)EnumeradoresLog.LogEventos.EsfuerzoContacto;
 
 
                     var asistenteCitas = new frmAsistenteParaCitas(psConnection, sClienteID, grdClientesAsignados.ActiveRow, sSucursal, txtCodigoVendedor.Text.Trim(), nColaTrabajoId, oColaTrabajo.TipoCola, oColaTrabajo.EsLlamadaSeguimiento);
@@ -400,7 +400,7 @@ namespace TeleMarketing.Formularios
                     {
                         MessageBox.Show("No se pudo escribir en el log...Iniciar Posllamada", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }else
-                        cmbEstadoActual.Value = 3;
+                        cmbEstadoActual.Value = (int)EnumeradoresLog.LogEventos.PosLlamada;
                 }
                 else
                 {
