@@ -376,7 +376,7 @@ namespace TeleMarketing.Formularios {
                         // The fifth tab saves as queue type 1. Every other tab saves as its
                         // position plus one.
                         if (utTab.SelectedTab.Index == 4)
-                            psCommandInsertarDetalleColaTrabajo.Parameters.Add("tipocola", PgSqlType.Int).Value = 1;
+                            psCommandInsertarDetalleColaTrabajo.Parameters.Add("tipocola", PgSqlType.Int).Value = (int)EnumadoresColaTrabajo.TipoColaTrabajo.ColaTrabajoNormal;
                         else
                             psCommandInsertarDetalleColaTrabajo.Parameters.Add("tipocola", PgSqlType.Int).Value = (utTab.SelectedTab.Index + 1);
                         // Reading es_seguimiento from the typed row can throw when the column
@@ -384,7 +384,7 @@ namespace TeleMarketing.Formularios {
                         psCommandInsertarDetalleColaTrabajo.Parameters.Add("llamadaseguimiento", PgSqlType.Bool).Value = drVehiculos.es_seguimiento;
                     } catch (Exception) {
                         if (utTab.SelectedTab.Index == 4)
-                            psCommandInsertarDetalleColaTrabajo.Parameters["tipocola"].Value = 1;
+                            psCommandInsertarDetalleColaTrabajo.Parameters["tipocola"].Value = (int)EnumadoresColaTrabajo.TipoColaTrabajo.ColaTrabajoNormal;
                         else
                             psCommandInsertarDetalleColaTrabajo.Parameters["tipocola"].Value = (utTab.SelectedTab.Index + 1);
                         psCommandInsertarDetalleColaTrabajo.Parameters["llamadaseguimiento"].Value = false;
