@@ -51,20 +51,20 @@ namespace TeleMarketing.Formularios {
                 // Only rows that are ticked and still editable count. NoEdit rows already belong
                 // to an agent.
                 if ((bool)rRow.Cells["seleccionar"].Value == true && rRow.Activation != Activation.NoEdit) {
-                    Object[] objArr = new Object[2];
-                    objArr[0] = rRow;
-                    objArr[1] = false;
-                    arrClientesSeleccionadosParaCola.Add(objArr);
+                    Object[] objClienteSeleccionado = new Object[2];
+                    objClienteSeleccionado[0] = rRow;
+                    objClienteSeleccionado[1] = false;
+                    arrClientesSeleccionadosParaCola.Add(objClienteSeleccionado);
                 }
             }
             ArrayList arrTelevendedoresSeleccionadosParaCola = new ArrayList();
             foreach (UltraGridRow rRow in grdTelevendedores.Rows) {
                 // Same rule for agents: ticked and editable.
                 if ((bool)rRow.Cells["seleccionar"].Value == true && rRow.Activation != Activation.NoEdit) {
-                    Object[] objArr = new Object[2];
-                    objArr[0] = rRow;
-                    objArr[1] = false;
-                    arrTelevendedoresSeleccionadosParaCola.Add(objArr);
+                    Object[] objTeleVendedorSeleccionado = new Object[2];
+                    objTeleVendedorSeleccionado[0] = rRow;
+                    objTeleVendedorSeleccionado[1] = false;
+                    arrTelevendedoresSeleccionadosParaCola.Add(objTeleVendedorSeleccionado);
                 }
             }
             if (arrClientesSeleccionadosParaCola.Count > 0) {
