@@ -51,20 +51,20 @@ namespace TeleMarketing.Formularios {
                 // Only rows that are ticked and still editable count. NoEdit rows already belong
                 // to an agent.
                 if ((bool)rRow.Cells["seleccionar"].Value == true && rRow.Activation != Activation.NoEdit) {
-                    Object[] objArr = new Object[2];
-                    objArr[0] = rRow;
-                    objArr[1] = false;
-                    arrClientesSeleccionadosParaCola.Add(objArr);
+                    Object[] objClienteSeleccionado = new Object[2];
+                    objClienteSeleccionado[0] = rRow;
+                    objClienteSeleccionado[1] = false;
+                    arrClientesSeleccionadosParaCola.Add(objClienteSeleccionado);
                 }
             }
             ArrayList arrTelevendedoresSeleccionadosParaCola = new ArrayList();
             foreach (UltraGridRow rRow in grdTelevendedores.Rows) {
                 // Same rule for agents: ticked and editable.
                 if ((bool)rRow.Cells["seleccionar"].Value == true && rRow.Activation != Activation.NoEdit) {
-                    Object[] objArr = new Object[2];
-                    objArr[0] = rRow;
-                    objArr[1] = false;
-                    arrTelevendedoresSeleccionadosParaCola.Add(objArr);
+                    Object[] objTeleVendedorSeleccionado = new Object[2];
+                    objTeleVendedorSeleccionado[0] = rRow;
+                    objTeleVendedorSeleccionado[1] = false;
+                    arrTelevendedoresSeleccionadosParaCola.Add(objTeleVendedorSeleccionado);
                 }
             }
             if (arrClientesSeleccionadosParaCola.Count > 0) {
@@ -368,7 +368,7 @@ namespace TeleMarketing.Formularios {
                     psCommandInsertarDetalleColaTrabajo.Parameters.Add("clienteid", PgSqlType.VarChar).Value = drVehiculos.clienteid;
                     psCommandInsertarDetalleColaTrabajo.Parameters.Add("sucursal", PgSqlType.VarChar).Value = sSucursal;
                     // No call time is set; only the date is given.
-                    psCommandInsertarDetalleColaTrabajo.Parameters.Add("hora", PgSqlType.Time).Value = (object)DBNull.Value;
+                    psCommandInsertarDetalleColaTrabajo.Parameters.Add("hora", PgSqlType.Time).Value = DBNull.Value;
                     psCommandInsertarDetalleColaTrabajo.Parameters.Add("fecha", PgSqlType.Date).Value = cmbFechaTransferirColaTrabajoActual.Value;
                     psCommandInsertarDetalleColaTrabajo.Parameters.Add("vehiculoid", PgSqlType.Int).Value = drVehiculos.vehiculoid;
 
@@ -376,7 +376,7 @@ namespace TeleMarketing.Formularios {
                         // The fifth tab saves as queue type 1. Every other tab saves as its
                         // position plus one.
                         if (utTab.SelectedTab.Index == 4)
-                            psCommandInsertarDetalleColaTrabajo.Parameters.Add("tipocola", PgSqlType.Int).Value = 1;
+                            psCommandInsertarDetalleColaTrabajo.Parameters.Add("tipocola", PgSqlType.Int).Value = (int)EnumadoresColaTrabajo.TipoColaTrabajo.ColaTrabajoNormal;
                         else
                             psCommandInsertarDetalleColaTrabajo.Parameters.Add("tipocola", PgSqlType.Int).Value = (utTab.SelectedTab.Index + 1);
                         // Reading es_seguimiento from the typed row can throw when the column
@@ -384,7 +384,7 @@ namespace TeleMarketing.Formularios {
                         psCommandInsertarDetalleColaTrabajo.Parameters.Add("llamadaseguimiento", PgSqlType.Bool).Value = drVehiculos.es_seguimiento;
                     } catch (Exception) {
                         if (utTab.SelectedTab.Index == 4)
-                            psCommandInsertarDetalleColaTrabajo.Parameters["tipocola"].Value = 1;
+                            psCommandInsertarDetalleColaTrabajo.Parameters["tipocola"].Value = (int)EnumadoresColaTrabajo.TipoColaTrabajo.ColaTrabajoNormal;
                         else
                             psCommandInsertarDetalleColaTrabajo.Parameters["tipocola"].Value = (utTab.SelectedTab.Index + 1);
                         psCommandInsertarDetalleColaTrabajo.Parameters["llamadaseguimiento"].Value = false;
