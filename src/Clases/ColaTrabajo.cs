@@ -144,8 +144,7 @@ namespace TeleMarketing.Clases
 					{
 						// Any other value must be a DateTime, or the cast throws. Only its time of
 						// day is sent.
-						DateTime fFecha_Temporal = (DateTime) tsHoraSugerida;
-						psCommand.Parameters.Add("hora",PgSqlType.Time).Value = fFecha_Temporal.TimeOfDay;
+						psCommand.Parameters.Add("hora",PgSqlType.Time).Value = ((DateTime) tsHoraSugerida).TimeOfDay;
 					}
 
 					psCommand.Parameters.Add("fecha",PgSqlType.Date).Value = fFecha;
