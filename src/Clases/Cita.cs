@@ -138,10 +138,10 @@ namespace TeleMarketing.Clases
 					sCodigoVendedorAsignado = psReader.GetString(11);
 					// orden_trabajo can be null, and a null is stored as 0 so callers can test for
 					// greater than zero.
-					object pValor = psReader.GetValue(12);
-					if(!System.Convert.IsDBNull(pValor))
+					object oValor = psReader.GetValue(12);
+					if(!System.Convert.IsDBNull(oValor))
 					{
-						iOrdenTrabajoID = System.Convert.ToInt32(pValor);
+						iOrdenTrabajoID = System.Convert.ToInt32(oValor);
 					}
 					else
 					{
