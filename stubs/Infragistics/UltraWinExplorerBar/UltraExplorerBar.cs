@@ -25,11 +25,9 @@ namespace Infragistics.Win.UltraWinExplorerBar
 
 	public partial class UltraExplorerBarItem
 	{
-		internal UltraExplorerBarGroup group;
 		public string Key { get; set; }
 		public string Text { get; set; }
 		public UltraExplorerBarItemSettings Settings { get; } = new UltraExplorerBarItemSettings();
-		public UltraExplorerBarGroup Group { get { return group; } }
 	}
 
 	public partial class UltraExplorerBarItemsCollection : Collection<UltraExplorerBarItem>
@@ -38,7 +36,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
 		internal UltraExplorerBarItemsCollection(UltraExplorerBarGroup g) { group = g; }
 		public void AddRange(UltraExplorerBarItem[] items) { foreach (UltraExplorerBarItem i in items) Add(i); }
 		public UltraExplorerBarItem this[string key] { get { foreach (UltraExplorerBarItem i in this) if (i.Key == key) return i; return null; } }
-		protected override void InsertItem(int index, UltraExplorerBarItem item) { base.InsertItem(index, item); item.group = group; group.bar?.Reconstruir(); }
+		protected override void InsertItem(int index, UltraExplorerBarItem item) { base.InsertItem(index, item); group.bar?.Reconstruir(); }
 		protected override void RemoveItem(int index) { base.RemoveItem(index); group.bar?.Reconstruir(); }
 		protected override void ClearItems() { base.ClearItems(); group.bar?.Reconstruir(); }
 	}

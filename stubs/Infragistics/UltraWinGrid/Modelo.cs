@@ -225,10 +225,9 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public class UltraGridBand
 	{
-		public UltraGridBand(string key, int parentIndex) { Key = key; ParentIndex = parentIndex; Columns = new ColumnsCollection(this); }
+		public UltraGridBand(string key, int parentIndex) { Key = key; Columns = new ColumnsCollection(this); }
 		public string Key { get; }
 		public int Index { get; internal set; }
-		internal int ParentIndex;
 		internal UltraGridLayout Layout;
 		public ColumnsCollection Columns { get; }
 		public UltraGridOverride Override { get; } = new UltraGridOverride();

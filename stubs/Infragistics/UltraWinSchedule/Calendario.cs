@@ -37,7 +37,6 @@ namespace Infragistics.Win.UltraWinSchedule
 		public Appointment this[int i] { get { return l[i]; } }
 		public Appointment Add(Appointment a) { l.Add(a); Cambio?.Invoke(this, EventArgs.Empty); return a; }
 		public Appointment Add(DateTime inicio, DateTime fin, string subject) { return Add(new Appointment(inicio, fin) { Subject = subject }); }
-		public void Remove(Appointment a) { l.Remove(a); Cambio?.Invoke(this, EventArgs.Empty); }
 		public void Clear() { l.Clear(); Cambio?.Invoke(this, EventArgs.Empty); }
 		public IEnumerator<Appointment> GetEnumerator() { return l.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return l.GetEnumerator(); }
