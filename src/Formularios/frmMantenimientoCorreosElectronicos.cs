@@ -133,7 +133,7 @@ namespace TeleMarketing.Formularios
             this.cmbTipoCorreoElectronico.TabIndex = 5;
             this.cmbTipoCorreoElectronico.Text = null;
             this.toolTip1.SetToolTip(this.cmbTipoCorreoElectronico, "Elija el tipo de telefono");
-            this.cmbTipoCorreoElectronico.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbTipoTelefono_KeyDown);
+            this.cmbTipoCorreoElectronico.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbTipoCorreoElectronico_KeyDown);
             // 
             // txtNuevoCorreo
             // 
@@ -145,7 +145,7 @@ namespace TeleMarketing.Formularios
             this.txtNuevoCorreo.TabIndex = 4;
             this.txtNuevoCorreo.Text = "()-";
             this.toolTip1.SetToolTip(this.txtNuevoCorreo, "Ingrese el correo electronico");
-            this.txtNuevoCorreo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtNuevoTelefono_KeyDown);
+            this.txtNuevoCorreo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtNuevoCorreo_KeyDown);
             // 
             // ultraLabel2
             // 
@@ -211,7 +211,7 @@ namespace TeleMarketing.Formularios
             this.Name = "frmMantenimientoCorreosElectronicos";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Mantemiento de Correos Electronicos";
-            this.Activated += new System.EventHandler(this.frmMantenimientoClienteTelefonos_Activated);
+            this.Activated += new System.EventHandler(this.frmMantenimientoCorreosElectronicos_Activated);
             this.groupBox1.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.cmbTipoCorreoElectronico)).EndInit();
@@ -241,12 +241,12 @@ namespace TeleMarketing.Formularios
 			drTipos.Close();
 		}
 
-		private void frmMantenimientoClienteTelefonos_Activated(object sender, System.EventArgs e)
+		private void frmMantenimientoCorreosElectronicos_Activated(object sender, System.EventArgs e)
 		{
 			txtNuevoCorreo.Focus();
 		}
 
-		private void txtNuevoTelefono_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void txtNuevoCorreo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Return)
 			{
@@ -257,7 +257,7 @@ namespace TeleMarketing.Formularios
 		/// <summary>
 		/// Enter moves focus from address to type to the save button.
 		/// </summary>
-		private void cmbTipoTelefono_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void cmbTipoCorreoElectronico_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Return)
 			{
