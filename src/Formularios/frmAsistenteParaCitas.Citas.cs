@@ -21,12 +21,12 @@ namespace TeleMarketing.Formularios
 
         private bool Determina_Nueva_CT(DateTime pFecha)
         {
-            PgSqlCommand pgInsercomm;
-            pgInsercomm = new PgSqlCommand("select * from telemercadeo.sp_determinar_nueva_cola_trabajo (:clienteid, :fecha, :sucursal)", psConnection);
-            pgInsercomm.Parameters.Add("clienteid", PgSqlType.VarChar).Value = txtCodigoCliente.Text.Trim();
-            pgInsercomm.Parameters.Add("fecha", PgSqlType.Date).Value = pFecha;
-            pgInsercomm.Parameters.Add("sucursal", PgSqlType.VarChar).Value = sSucursal;
-            return Convert.ToBoolean(pgInsercomm.ExecuteScalar());
+            PgSqlCommand pgComando;
+            pgComando = new PgSqlCommand("select * from telemercadeo.sp_determinar_nueva_cola_trabajo (:clienteid, :fecha, :sucursal)", psConnection);
+            pgComando.Parameters.Add("clienteid", PgSqlType.VarChar).Value = txtCodigoCliente.Text.Trim();
+            pgComando.Parameters.Add("fecha", PgSqlType.Date).Value = pFecha;
+            pgComando.Parameters.Add("sucursal", PgSqlType.VarChar).Value = sSucursal;
+            return Convert.ToBoolean(pgComando.ExecuteScalar());
 
 
 
