@@ -8,11 +8,11 @@ namespace TeleMarketing.Clases
 	/// </summary>
 	public class Bahias
 	{
+		private PgSqlConnection psConnection;
 		/// <summary>
-		/// Stays 0 until RecuperarRegistro finds a row, and then every nonzero count in
+		/// Stays 0 until RecuperarRegistro finds a row; while it is 0, every nonzero count in
 		/// DeterminaColorDia is shown as a full day.
 		/// </summary>
-		private PgSqlConnection psConnection;
 		private int  iCantidadBahias;
 		private string  sSucursal;
 

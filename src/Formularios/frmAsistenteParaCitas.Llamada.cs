@@ -529,7 +529,7 @@ FROM telemercadeo.sp_consulta_clientes_contactos_taller(:clienteid)", this.psCon
 								}
 								return;
 							default:
-								// Zero means no objection has been picked yet, so the wizard
+								// CancelarAccion, the starting value, means no objection has been picked yet, so the wizard
 								// neither saves nor moves on.
 								if (dRespuestaDialogBoxX == DialogBoxes.CancelarAccion)
 								{

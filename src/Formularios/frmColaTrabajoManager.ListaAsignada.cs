@@ -24,7 +24,7 @@ namespace TeleMarketing.Formularios
             //Se saca el Tipo de cola (la pestaña activa)
             pgsqlCmd.Parameters.Add("tipo_cola", PgSqlType.Int32).Value = utTab.SelectedTab.Index + 1;
 
-            pgsqlCmd.Parameters.Add("tipo_filtro", PgSqlType.Int32).Value = opcionesFiltro.Value; /*Factura (1) Cotizacion (2)*/
+            pgsqlCmd.Parameters.Add("tipo_filtro", PgSqlType.Int32).Value = opcionesFiltro.Value; /*Sucursal y Tipo de Cliente (0) Sucursal (1) Tipo de Cliente (2)*/
 
             if (cmbSucursal.Value == null || cmbSucursal.Value == System.DBNull.Value)
             {
